@@ -316,6 +316,7 @@ namespace QuateVex
             // after this call, so the tiling does not include it.
             this.LayoutMdi(MdiLayout.TileHorizontal);
             FormStart frm = new FormStart();
+            wireStart(frm);
             // Setting MdiParent makes FormStart a child inside this MDI container, which
             // HaveOpened can find later. The other forms use ShowDialog, so they open as separate
             // modal windows.
@@ -782,11 +783,31 @@ namespace QuateVex
 
         #endregion
         #region 导航
+        /// <summary>
+        /// Hands the navigation page's buttons the handlers that open the document screens.
+        /// </summary>
+        private void wireStart(FormStart frm)
+        {
+            frm.button1.Click += toolStripButton5_Click;
+            frm.button2.Click += toolStripButton4_Click;
+            frm.button3.Click += button3_Click;
+            frm.button4.Click += button4_Click;
+            frm.button5.Click += button5_Click;
+            frm.button6.Click += button6_Click;
+            frm.button7.Click += button7_Click;
+            frm.button8.Click += button8_Click;
+            frm.button9.Click += button9_Click;
+            frm.button10.Click += button10_Click;
+            frm.button11.Click += button11_Click;
+            frm.button12.Click += button12_Click;
+        }
+
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             // The instance is created before the check. When a FormStart is already open, this new
             // one is never shown, and the existing one is raised instead.
             FormStart frm = new FormStart();
+            wireStart(frm);
             if (HaveOpened(this, "FormStart"))
             {
                 // This child is not maximized, unlike the FormStart opened in Form1_Load.

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using QuateVex.inter;
-using QuateVex.entity;
 using System.Data;
 using System.Data.OleDb;
 using QuateVex.common;

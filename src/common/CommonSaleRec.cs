@@ -1,9 +1,6 @@
 using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using QuateVex.view;
-using QuateVex.fun;
-using QuateVex.sql;
 using QuateVex.common;
 
 namespace QuateVex.common

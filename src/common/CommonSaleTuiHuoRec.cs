@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using QuateVex.sql;
 
 namespace QuateVex.common
 {
