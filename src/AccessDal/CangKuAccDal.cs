@@ -1,0 +1,67 @@
+using System;
+using System.Data;
+using QuateVex.inter;
+using QuateVex.common;
+
+namespace QuateVex.AccessDal
+{
+    /// <summary>
+    /// Data access for warehouses, on the CangKu texts of CommonCangKu.
+    /// </summary>
+    public class CangKuAccDal : ICangKu
+    {
+        private readonly BaseDal dal = new BaseDal();
+
+        public string getBh()
+        {
+            try
+            {
+                DataSet ds = dal.getDataSetBySql(CommonCangKu.sql_getNewBh);
+                if (ds == null || ds.Tables[0].Rows.Count == 0)
+                    return "CangKu-1";
+                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
+                return "CangKu-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
+            }
+            catch (Exception e)
+            {
+                return "return_error";
+            }
+        }
+
+        public bool addCk(string bh, string name, string addr, string fzr, string tel, string fax, string des)
+        {
+            return dal.execute(CommonCangKu.sql_addck, bh, name, addr, fzr, tel, fax, des);
+        }
+
+        public DataTable getCkByName(string name)
+        {
+            return dal.getDataTable("select * from CangKu where name like '%'+@name+'%' order by id", name);
+        }
+
+        public DataTable getCkByAddr(string addr)
+        {
+            return dal.getDataTable(CommonCangKu.sql_getCkByAddr, addr);
+        }
+
+        public DataTable getCkByFzr(string fzr)
+        {
+            return dal.getDataTable(CommonCangKu.sql_getCkByFzr, fzr);
+        }
+
+        public bool updateCk(string name, string addr, string fzr, string tel, string fax, string des, string bh)
+        {
+            return dal.execute(CommonCangKu.sql_updateCk, name, addr, fzr, tel, fax, des, bh);
+        }
+
+        public bool delCk(string bh)
+        {
+            return dal.execute(CommonCangKu.sql_delCk, bh);
+        }
+
+        public string getBhByName(string name)
+        {
+            DataTable dt = dal.getDataTable(CommonCangKu.sql_getBhByName, name);
+            return dt != null && dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "";
+        }
+    }
+}
