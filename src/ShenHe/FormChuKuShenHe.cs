@@ -1,14 +1,43 @@
-using System.Windows.Forms;
+using System;
+using System.Data;
+using QuateVex.inter;
+using QuateVex.AccessDal;
+using QuateVex.common;
+using QuateVex.q;
 
 namespace QuateVex.ShenHe
 {
-    // Placeholder: the issue that names this screen replaces it.
-    public class FormChuKuShenHe : Form
+    public class FormChuKuShenHe : FormDocShenHe
     {
+        private IChuKu ck = new ChuKuAccDal();
+
         public FormChuKuShenHe()
         {
-            this.Name = "FormChuKuShenHe";
-            this.Text = "审核（出库单）";
+            setup("审核（出库单）", "操作员");
+            addColumns(dataGridView1, FormChuKuQuery.Cols);
+            addColumns(dataGridView2, FormChuKuQuery.Lines);
+        }
+
+        protected override DataTable query(string criterion, DateTime start, DateTime end, string text)
+        {
+            return criterion == "操作员" ? ck.getChuKuByDateOper2(start, end, text) : null;
+        }
+
+        protected override DataTable detail(string bh)
+        {
+            return ck.getChuKuDetailByChuKuBh(bh);
+        }
+
+        protected override bool approve(string bh)
+        {
+            IKcChangeRec kc = new KcChangeAccDal();
+            DataTable dt = ck.getChuKuDetailByChuKuBh(bh);
+            if (dt == null || !ck.updateChuKuState(bh, "已审核", Common.UserName))
+                return false;
+            foreach (DataRow r in dt.Rows)
+                if (!kc.downKuCunNum(Class.Tool.MyConvertDecimal(r["num"].ToString()), r["ItemBh"].ToString()))
+                    return false;
+            return true;
         }
     }
 }

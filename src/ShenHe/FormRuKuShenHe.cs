@@ -1,14 +1,49 @@
-using System.Windows.Forms;
+using System;
+using System.Data;
+using QuateVex.inter;
+using QuateVex.AccessDal;
+using QuateVex.common;
+using QuateVex.q;
 
 namespace QuateVex.ShenHe
 {
-    // Placeholder: the issue that names this screen replaces it.
-    public class FormRuKuShenHe : Form
+    public class FormRuKuShenHe : FormDocShenHe
     {
+        private IRuKu rk = new RuKuAccDal();
+
         public FormRuKuShenHe()
         {
-            this.Name = "FormRuKuShenHe";
-            this.Text = "审核（入库单）";
+            setup("审核（入库单）", "申请人", "操作员", "业务员");
+            addColumns(dataGridView1, FormRuKuQuery.Cols);
+            addColumns(dataGridView2, FormRuKuQuery.Lines);
+        }
+
+        protected override DataTable query(string criterion, DateTime start, DateTime end, string text)
+        {
+            if (criterion == "申请人")
+                return rk.getRuKuByDateSqr2(start, end, text);
+            if (criterion == "操作员")
+                return rk.getRuKuByDateOper2(start, end, text);
+            if (criterion == "业务员")
+                return rk.getRuKuByDateYwy2(start, end, text);
+            return null;
+        }
+
+        protected override DataTable detail(string bh)
+        {
+            return rk.getDetailByRuKuRecBh(bh);
+        }
+
+        protected override bool approve(string bh)
+        {
+            IKcChangeRec kc = new KcChangeAccDal();
+            DataTable dt = rk.getDetailByRuKuRecBh(bh);
+            if (dt == null || !rk.updateRuKuState(bh, "已审核", Common.UserName))
+                return false;
+            foreach (DataRow r in dt.Rows)
+                if (!kc.upKuCunNum(Class.Tool.MyConvertDecimal(r["num"].ToString()), r["ItemBh"].ToString()))
+                    return false;
+            return true;
         }
     }
 }

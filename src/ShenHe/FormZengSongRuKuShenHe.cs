@@ -1,14 +1,53 @@
-using System.Windows.Forms;
+using System;
+using System.Data;
+using QuateVex.inter;
+using QuateVex.AccessDal;
+using QuateVex.common;
+using QuateVex.q;
 
 namespace QuateVex.ShenHe
 {
-    // Placeholder: the issue that names this screen replaces it.
-    public class FormZengSongRuKuShenHe : Form
+    public class FormZengSongRuKuShenHe : FormDocShenHe
     {
+        private IZengSongRuKuRec zs = new ZengSongRuKuAccDal();
+
         public FormZengSongRuKuShenHe()
         {
-            this.Name = "FormZengSongRuKuShenHe";
-            this.Text = "审核（赠送入库单）";
+            setup("审核（赠送入库单）", "供应商", "操作员", "经手人");
+            addColumns(dataGridView1, FormZengSongRuKuQuery.Cols);
+            addColumns(dataGridView2, FormZengSongRuKuQuery.Lines);
+        }
+
+        protected override DataTable query(string criterion, DateTime start, DateTime end, string text)
+        {
+            if (criterion == "供应商")
+                return zs.getZengSongRuKuRecByDateSup2(start, end, text);
+            if (criterion == "操作员")
+                return zs.getZengSongRuKuRecByDateOper2(start, end, text);
+            if (criterion == "经手人")
+                return zs.getZengSongRuKuRecByDateYwy2(start, end, text);
+            return null;
+        }
+
+        protected override DataTable detail(string bh)
+        {
+            return zs.getZengSongRuKuDetailByZengSongRuKuBh(bh);
+        }
+
+        protected override bool approve(string bh)
+        {
+            IKcChangeRec kc = new KcChangeAccDal();
+            IItem ii = new ItemAccDal();
+            DataTable dt = zs.getZengSongRuKuDetailByZengSongRuKuBh(bh);
+            if (dt == null || !zs.updateZengSongRuKuState(bh, "已审核", Common.UserName))
+                return false;
+            foreach (DataRow r in dt.Rows)
+            {
+                DataTable item = ii.getItemByBm(r["bm"].ToString());
+                if (item == null || item.Rows.Count == 0 || !kc.upKuCunNum(Class.Tool.MyConvertDecimal(r["num"].ToString()), item.Rows[0]["bh"].ToString()))
+                    return false;
+            }
+            return true;
         }
     }
 }
