@@ -1,14 +1,18 @@
-using System.Windows.Forms;
+using System.Data;
 
 namespace QuateVex.report
 {
-    // Placeholder: the issue that names this screen replaces it.
-    public class FormKuCun : Form
+    public class FormKuCun : FormReport
     {
         public FormKuCun()
         {
-            this.Name = "FormKuCun";
-            this.Text = "库存查询";
+            Name = "FormKuCun";
+            setup("库存查询", new[] { "商品名称" }, "ItemName", "商品名称", "ItemBm", "商品编码", "Unit", "单位", "Num", "库存数量", "Price", "售价", "Price2", "成本价", "KcTop", "库存上限", "KcBottom", "库存下限");
+        }
+
+        protected override DataTable query()
+        {
+            return report.getKuCunByItemName(textBox1.Text);
         }
     }
 }

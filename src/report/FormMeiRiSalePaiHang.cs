@@ -1,14 +1,18 @@
-using System.Windows.Forms;
+using System.Data;
 
 namespace QuateVex.report
 {
-    // Placeholder: the issue that names this screen replaces it.
-    public class FormMeiRiSalePaiHang : Form
+    public class FormMeiRiSalePaiHang : FormReport
     {
         public FormMeiRiSalePaiHang()
         {
-            this.Name = "FormMeiRiSalePaiHang";
-            this.Text = "每日销售排行";
+            Name = "FormMeiRiSalePaiHang";
+            setup("每日销售排行", null, "ItemName", "商品名称", "ItemBm", "商品编码", "num", "销售数量", "je", "销售金额");
+        }
+
+        protected override DataTable query()
+        {
+            return report.getMeiRiXiaoShouPaiHang(dateTimePicker1.Value.Date);
         }
     }
 }
