@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using QuateVex.AccessDal;
 using QuateVex.inter;
@@ -44,6 +45,102 @@ namespace QuateVex.Tests
                 Click(f, "button3_Click");
                 Assert.Equal(1, ick.getCkByName("").Rows.Count);
                 Assert.Contains("名称不能为空!", d.Texts);
+            }
+        }
+
+        [Fact]
+        public void DepartmentDeleteRemovesWholeBranchOnly()
+        {
+            IDepartment idep = new DepartmentAccDal();
+            using (FormDepartment f = new FormDepartment())
+            using (Dialogs d = new Dialogs(DialogResult.Yes))
+            {
+                f.Show();
+                TreeView t = Get<TreeView>(f, "treeView1");
+                Set(f, "textBox1", "总部");
+                Click(f, "button1_Click");
+                Set(f, "textBox1", "分部");
+                Click(f, "button1_Click");
+                t.SelectedNode = t.Nodes.Find("Department-1", true)[0];
+                Set(f, "textBox1", "销售部");
+                Click(f, "button2_Click");
+                Set(f, "textBox1", "财务部");
+                Click(f, "button2_Click");
+                t.SelectedNode = t.Nodes.Find("Department-3", true)[0];
+                Set(f, "textBox1", "销售一组");
+                Click(f, "button2_Click");
+                t.SelectedNode = t.Nodes.Find("Department-5", true)[0];
+                Set(f, "textBox1", "门店组");
+                Click(f, "button2_Click");
+                Assert.Equal(6, idep.getCount());
+                t.SelectedNode = t.Nodes.Find("Department-3", true)[0];
+                Click(f, "button4_Click");
+                Assert.Equal(new[] { "总部", "分部", "财务部" }, Names(idep.getDepartmentAll()));
+                Assert.Equal(2, t.Nodes.Count);
+            }
+        }
+
+        private static string[] Names(DataTable dt)
+        {
+            return dt.Rows.Cast<DataRow>().Select(r => r["Name"].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void EmpAddedWithPasswordCanLogIn()
+        {
+            IEmp iemp = new EmpAccDal();
+            using (FormEmpList f = new FormEmpList())
+            using (Dialogs d = new Dialogs(DialogResult.Yes))
+            {
+                f.Show();
+                Click(f, "button2_Click");
+                Set(f, "Name", "张三");
+                Click(f, "button3_Click");
+                Assert.Equal("密码不能为空!", d.Texts[0]);
+                Set(f, "pwd", "123");
+                Set(f, "Salary", "3000");
+                Click(f, "button3_Click");
+                Assert.True(iemp.UserLogin("张三", "123"));
+                Assert.Equal(3000m, (decimal)iemp.getEmpByName("张").Rows[0]["Salary"]);
+            }
+        }
+
+        [Fact]
+        public void SupplierAddedIsFoundByPartOfName()
+        {
+            ISupplier isup = new SupplierAccDal();
+            using (FormSupplierList f = new FormSupplierList())
+            using (Dialogs d = new Dialogs(DialogResult.Yes))
+            {
+                f.Show();
+                Set(f, "Name", "华东配件");
+                Set(f, "Xyed", "abc");
+                Click(f, "button3_Click");
+                Assert.Equal("信用额度必须是数字!", d.Texts[0]);
+                Set(f, "Xyed", "5000");
+                Click(f, "button3_Click");
+                Set(f, "textBox1", "东配");
+                Click(f, "button1_Click");
+                Assert.Equal(1, Get<DataGridView>(f, "dataGridView1").Rows.Count);
+                Assert.Equal("Supplier-1", isup.getSupBhByName("华东配件"));
+            }
+        }
+
+        [Fact]
+        public void CustomerShowsMemberCardNumber()
+        {
+            ICustomer icus = new CustomerAccDal();
+            using (FormCustomer f = new FormCustomer())
+            using (Dialogs d = new Dialogs(DialogResult.Yes))
+            {
+                f.Show();
+                Set(f, "Name", "李四");
+                Click(f, "button3_Click");
+                Assert.Equal(1, icus.getCustomerByName("李").Rows.Count);
+                new BaseDal().execute("insert into Ka(bh,kno) values('Ka-1','K001')");
+                new BaseDal().execute("insert into Vip(bh,CusBh,KaBh) values('Vip-1','Customer-1','Ka-1')");
+                Click(f, "button1_Click");
+                Assert.Equal("K001", f.Controls.Find("kno", true)[0].Text);
             }
         }
     }
