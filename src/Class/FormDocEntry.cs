@@ -83,7 +83,9 @@ namespace QuateVex.Class
 
         protected DateTimePicker addDate(string label)
         {
-            return field(label, new DateTimePicker());
+            DateTimePicker d = field(label, new DateTimePicker());
+            d.Format = DateTimePickerFormat.Short;
+            return d;
         }
 
         protected static bool picked(ComboBox c, string what)

@@ -96,12 +96,14 @@ namespace QuateVex.q
             this.label1.Size = new Size(65, 14);
             this.label1.Text = "开始时间：";
             this.dateTimePicker1.Location = new Point(78, 11);
+            this.dateTimePicker1.Format = DateTimePickerFormat.Short;
             this.dateTimePicker1.Name = "dateTimePicker1";
             this.dateTimePicker1.Size = new Size(130, 21);
             this.label2.Location = new Point(220, 15);
             this.label2.Size = new Size(65, 14);
             this.label2.Text = "结束时间：";
             this.dateTimePicker2.Location = new Point(286, 11);
+            this.dateTimePicker2.Format = DateTimePickerFormat.Short;
             this.dateTimePicker2.Name = "dateTimePicker2";
             this.dateTimePicker2.Size = new Size(130, 21);
             this.comboBox1.Location = new Point(430, 11);
