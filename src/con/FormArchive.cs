@@ -70,11 +70,11 @@ namespace con
             int i = fields.Count;
             Label l = new Label();
             l.Text = label;
-            l.Location = new Point(8 + i % 3 * 265, 11 + i / 3 * 30);
+            l.Location = new Point(8 + i % 3 * 258, 11 + i / 3 * 30);
             l.Size = new Size(70, 20);
             c.Name = name;
-            c.Location = new Point(80 + i % 3 * 265, 8 + i / 3 * 30);
-            c.Size = new Size(175, 21);
+            c.Location = new Point(80 + i % 3 * 258, 8 + i / 3 * 30);
+            c.Size = new Size(170, 21);
             panel1.Controls.Add(l);
             panel1.Controls.Add(c);
             fields[name] = c;
@@ -111,7 +111,9 @@ namespace con
 
         protected DateTimePicker AddDate(string name, string label)
         {
-            return AddField(new DateTimePicker(), name, label);
+            DateTimePicker p = AddField(new DateTimePicker(), name, label);
+            p.Format = DateTimePickerFormat.Short;
+            return p;
         }
 
         protected string V(string name)
