@@ -152,6 +152,7 @@ namespace QuateVex.q
             VipUi.Row(this, "车型：", txtCx, "txtCx", 412, 305);
             VipUi.Row(this, "电话：", txtTel, "txtTel", 12, 335);
             VipUi.Row(this, "生日：", dtBirth, "dtBirth", 212, 335);
+            this.dtBirth.Format = DateTimePickerFormat.Short;
             VipUi.Row(this, "积分：", txtJf, "txtJf", 412, 335);
             this.txtJf.Text = "0";
             VipUi.Button(this, btnAdd, "btnAdd", 472, 370, "新增", this.btnAdd_Click);
