@@ -1,12 +1,59 @@
+using System;
+using System.Data;
 using System.Windows.Forms;
+using QuateVex.inter;
+using QuateVex.AccessDal;
+using QuateVex.common;
 
 namespace QuateVex.ZhangKuan
 {
-    // Placeholder: the issue that names this screen replaces it.
-    public class FormYuShouKuan : Form
+    public class FormYuShouKuan : FormZhangKuan
     {
+        private IYuShouKuan dal = new YuShouKuanAccDal();
+        private ComboBox comboDw;
+        private ComboBox comboAcc;
+        private TextBox textJe;
+        private TextBox textDes;
+
         public FormYuShouKuan()
         {
+            InitializeComponent();
+        }
+
+        protected override DataTable query(DateTime start, DateTime end, string text)
+        {
+            return text == "" ? dal.getYuShouKuanByDate(start, end) : dal.getYuShouKuanByDanWei(text);
+        }
+
+        protected override bool? save()
+        {
+            decimal je;
+            if (!need(comboDw.Text, "单位") || !number(textJe.Text, "预收金额", out je))
+                return null;
+            if (bh == "")
+                return dal.addYuShouKuan(dal.getNewBh(), dateZ.Value, Common.UserName, comboDw.Text, "", account(comboAcc, "Bank"), account(comboAcc, "Acc"),
+                    0, 0, je, fpType.Text, fpHao.Text, jsType.Text, jsAcc.Text, zpHao.Text, pzHao.Text, "未审核", "", textDes.Text);
+            return dal.updateYuShouKuanByBh(dateZ.Value, Common.UserName, comboDw.Text, "", account(comboAcc, "Bank"), account(comboAcc, "Acc"),
+                0, 0, je, fpType.Text, fpHao.Text, jsType.Text, jsAcc.Text, zpHao.Text, pzHao.Text, current["state"].ToString(), current["shr"].ToString(), textDes.Text, bh);
+        }
+
+        protected override bool approve(string bh)
+        {
+            return dal.updateYuShouKuanState(bh, "已审核", Common.UserName);
+        }
+
+        private void InitializeComponent()
+        {
+            ICustomer cus = new CustomerAccDal();
+            this.comboDw = addPicker("客户：", "danwei", cus.getCustomerByName);
+            this.comboAcc = addAccount("账户：", "acc");
+            this.textJe = addText("预收金额：", "ye");
+            addBill();
+            this.textDes = addText("备注：", "des");
+            addColumns(dataGridView1, "danwei", "单位", "bank", "银行", "acc", "账号", "ye", "预收金额", "FpType", "发票类型", "FpHao", "发票号",
+                "JsType", "结算方式", "zdate", "日期", "oper", "操作员", "state", "状态", "shr", "审核人", "des", "备注");
+            this.canChange = true;
+            this.button4.Enabled = true;
             this.Name = "FormYuShouKuan";
             this.Text = "预收款";
         }

@@ -1,0 +1,53 @@
+using System;
+using System.Data;
+using QuateVex.common;
+using QuateVex.inter;
+
+namespace QuateVex.AccessDal
+{
+    public class QiTaKaiZhiAccDal : IQiTaKaiZhi
+    {
+        private readonly BaseDal dal = new BaseDal();
+
+        public string getNewBh()
+        {
+            return newBh("QiTaKaiZhi");
+        }
+
+        public bool addQiTaKaiZhi(string bh, DateTime zdate, string oper, string danwei, string ztype, string bank, string acc, decimal wy, decimal je, string xm, string FpType, string FpHao, string JsType, string JsAcc, string ZpHao, string PzHao, string wb, string state, string shr, string des)
+        {
+            return dal.execute(CommonQiTaKaiZhi.sql_addQiTaKaiZhi, bh, zdate, oper, danwei, ztype, bank, acc, wy, je, xm, FpType, FpHao, JsType, JsAcc, ZpHao, PzHao, wb, state, shr, des);
+        }
+
+        public bool updateQiTaKaiZhiState(string bh, string state, string shr)
+        {
+            return dal.execute(CommonQiTaKaiZhi.sql_updateQiTaKaiZhiState, state, shr, bh);
+        }
+
+        public bool updateQiTaKaiZhiByBh(DateTime zdate, string oper, string danwei, string ztype, string bank, string acc, decimal wy, decimal je, string xm, string FpType, string FpHao, string JsType, string JsAcc, string ZpHao, string PzHao, string wb, string state, string shr, string des, string bh)
+        {
+            return dal.execute(CommonQiTaKaiZhi.sql_updateQiTaKaiZhiByBh, zdate, oper, danwei, ztype, bank, acc, wy, je, xm, FpType, FpHao, JsType, JsAcc, ZpHao, PzHao, wb, state, shr, des, bh);
+        }
+
+        public DataTable getQiTaKaiZhiByDate(DateTime bd, DateTime ed)
+        {
+            return dal.getDataTable(CommonQiTaKaiZhi.sql_getQiTaKaiZhiByDate, bd, ed);
+        }
+
+        private string newBh(string table)
+        {
+            try
+            {
+                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
+                if (ds == null || ds.Tables[0].Rows.Count == 0)
+                    return table + "-1";
+                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
+                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
+            }
+            catch (Exception)
+            {
+                return "return_error";
+            }
+        }
+    }
+}

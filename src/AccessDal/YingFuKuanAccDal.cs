@@ -1,0 +1,53 @@
+using System;
+using System.Data;
+using QuateVex.inter;
+
+namespace QuateVex.AccessDal
+{
+    public class YingFuKuanAccDal : IYingFuKuan
+    {
+        private readonly BaseDal dal = new BaseDal();
+
+        public string getNewBh()
+        {
+            return newBh("YingFuKuan");
+        }
+
+        public bool addYingFuKuan(string bh, DateTime zdate, string oper, string SupBh, string ztype, string bank, string acc, decimal yf, decimal byf, DateTime qx, string ysdh, string des)
+        {
+            return dal.execute("insert into YingFuKuan(bh,zdate,oper,SupBh,ztype,bank,acc,yf,byf,qx,ysdh,des) values(@bh,@zdate,@oper,@SupBh,@ztype,@bank,@acc,@yf,@byf,@qx,@ysdh,@des)",
+                bh, zdate, oper, SupBh, ztype, bank, acc, yf, byf, qx, ysdh, des);
+        }
+
+        public bool deleteYingFuKuan(string bh)
+        {
+            return dal.execute("delete from YingFuKuan where bh=@bh", bh);
+        }
+
+        public DataTable getYingFuKuanByBh(string bh)
+        {
+            return dal.getDataTable("select * from YingFuKuan where bh=@bh", bh);
+        }
+
+        public DataTable getYingFuKuanBySupBh(string SupBh)
+        {
+            return dal.getDataTable("select * from YingFuKuan where SupBh=@SupBh order by id", SupBh);
+        }
+
+        private string newBh(string table)
+        {
+            try
+            {
+                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
+                if (ds == null || ds.Tables[0].Rows.Count == 0)
+                    return table + "-1";
+                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
+                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
+            }
+            catch (Exception)
+            {
+                return "return_error";
+            }
+        }
+    }
+}
