@@ -18,17 +18,8 @@ namespace QuateVex.cun
         private TextBox textBox1;
         private Button button1;
         private DataGridView dataGridView1;
-        private DataGridViewTextBoxColumn Bm;
-        private DataGridViewTextBoxColumn ItemName;
-        private DataGridViewTextBoxColumn Unit;
         private Label label2;
         private DataGridView dataGridView2;
-        private DataGridViewTextBoxColumn Num;
-        private DataGridViewTextBoxColumn Price;
-        private DataGridViewTextBoxColumn Price2;
-        private DataGridViewTextBoxColumn KcTop;
-        private DataGridViewTextBoxColumn KcBottom;
-        private DataGridViewTextBoxColumn KuWei;
         private TextBox[] boxes;
         private Label label3;
         private TextBox textBox7;
@@ -104,6 +95,17 @@ namespace QuateVex.cun
             dataGridView1_SelectionChanged(null, null);
         }
 
+        private static void columns(DataGridView grid, params string[] pairs)
+        {
+            for (int i = 0; i < pairs.Length; i += 2)
+            {
+                DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
+                c.Name = c.DataPropertyName = pairs[i];
+                c.HeaderText = pairs[i + 1];
+                grid.Columns.Add(c);
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -119,17 +121,8 @@ namespace QuateVex.cun
             this.textBox1 = new TextBox();
             this.button1 = new Button();
             this.dataGridView1 = new DataGridView();
-            this.Bm = new DataGridViewTextBoxColumn();
-            this.ItemName = new DataGridViewTextBoxColumn();
-            this.Unit = new DataGridViewTextBoxColumn();
             this.label2 = new Label();
             this.dataGridView2 = new DataGridView();
-            this.Num = new DataGridViewTextBoxColumn();
-            this.Price = new DataGridViewTextBoxColumn();
-            this.Price2 = new DataGridViewTextBoxColumn();
-            this.KcTop = new DataGridViewTextBoxColumn();
-            this.KcBottom = new DataGridViewTextBoxColumn();
-            this.KuWei = new DataGridViewTextBoxColumn();
             this.label3 = new Label();
             this.textBox7 = new TextBox();
             this.button2 = new Button();
@@ -146,39 +139,22 @@ namespace QuateVex.cun
             this.button1.Text = "查找";
             this.button1.Click += new EventHandler(this.button1_Click);
             this.dataGridView1.AutoGenerateColumns = false;
-            this.dataGridView1.Columns.AddRange(new DataGridViewColumn[] { this.Bm, this.ItemName, this.Unit });
+            columns(this.dataGridView1, "Bm", "编码", "Name", "商品", "Unit", "单位");
+            this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.Location = new Point(12, 40);
             this.dataGridView1.ReadOnly = true;
             this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.Size = new Size(616, 140);
             this.dataGridView1.SelectionChanged += new EventHandler(this.dataGridView1_SelectionChanged);
-            this.Bm.DataPropertyName = "Bm";
-            this.Bm.HeaderText = "编码";
-            this.ItemName.DataPropertyName = "Name";
-            this.ItemName.HeaderText = "商品";
-            this.ItemName.Width = 200;
-            this.Unit.DataPropertyName = "Unit";
-            this.Unit.HeaderText = "单位";
             this.label2.AutoSize = true;
             this.label2.Location = new Point(12, 190);
             this.label2.Text = "当前库存：";
             this.dataGridView2.AutoGenerateColumns = false;
-            this.dataGridView2.Columns.AddRange(new DataGridViewColumn[] { this.Num, this.Price, this.Price2, this.KcTop, this.KcBottom, this.KuWei });
+            columns(this.dataGridView2, "Num", "数量", "Price", "售价", "Price2", "成本价", "KcTop", "库存上限", "KcBottom", "库存下限", "KuWei", "库位");
+            this.dataGridView2.AllowUserToAddRows = false;
             this.dataGridView2.Location = new Point(12, 208);
             this.dataGridView2.ReadOnly = true;
             this.dataGridView2.Size = new Size(616, 60);
-            this.Num.DataPropertyName = "Num";
-            this.Num.HeaderText = "数量";
-            this.Price.DataPropertyName = "Price";
-            this.Price.HeaderText = "售价";
-            this.Price2.DataPropertyName = "Price2";
-            this.Price2.HeaderText = "成本价";
-            this.KcTop.DataPropertyName = "KcTop";
-            this.KcTop.HeaderText = "库存上限";
-            this.KcBottom.DataPropertyName = "KcBottom";
-            this.KcBottom.HeaderText = "库存下限";
-            this.KuWei.DataPropertyName = "KuWei";
-            this.KuWei.HeaderText = "库位";
             string[] names = { "新数量：", "新售价：", "新成本价：", "库存上限：", "库存下限：" };
             this.boxes = new TextBox[names.Length];
             for (int i = 0; i < names.Length; i++)
@@ -206,15 +182,7 @@ namespace QuateVex.cun
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(640, 380);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.textBox1);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.dataGridView1);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.dataGridView2);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.textBox7);
-            this.Controls.Add(this.button2);
+            this.Controls.AddRange(new Control[] { label1, textBox1, button1, dataGridView1, label2, dataGridView2, label3, textBox7, button2 });
             this.FormBorderStyle = FormBorderStyle.Fixed3D;
             this.MaximizeBox = false;
             this.Name = "FormKuCunChange";

@@ -15,6 +15,7 @@ namespace QuateVex.q
             addColumns(dataGridView1, "TDate", "日期", "ItemBm", "编码", "ItemName", "商品", "NumBefore", "原数量", "NumAfter", "新数量", "PriceBefore", "原售价", "PriceAfter", "新售价",
                 "Price2Before", "原成本价", "Price2After", "新成本价", "TopBefore", "原上限", "TopAfter", "新上限", "BottomBefore", "原下限", "BottomAfter", "新下限", "Reason", "原因", "EmpBh", "员工");
             dataGridView2.Visible = false;
+            ClientSize = new System.Drawing.Size(ClientSize.Width, dataGridView2.Top);
         }
 
         protected override DataTable query(string criterion, DateTime start, DateTime end, string text)

@@ -115,9 +115,12 @@ namespace QuateVex.Tests
                 Click(f, "button2_Click");
                 Assert.Equal(new[] { "请输入调整原因!", "保存成功!" }, d.Texts);
             }
-            DataTable rec = kc.getKcChangeRecByItemName("机油");
-            Assert.Equal(1, rec.Rows.Count);
-            DataRow r = rec.Rows[0];
+            var q = new q.FormKuCunChangeQuery();
+            q.Show();
+            q.Controls.Find("textBox1", true)[0].Text = "机油";
+            Click(q, "button1_Click");
+            DataRow r = ((DataTable)Get<DataGridView>(q, "dataGridView1").DataSource).Rows[0];
+            Assert.Equal(1, Get<DataGridView>(q, "dataGridView1").Rows.Count);
             Assert.Equal(new object[] { 6m, 20m, 100m, 110m, 60m, 65m, 0m, 15m, 0m, 5m, "已审核", "admin", "admin" },
                 new[] { r["NumBefore"], r["NumAfter"], r["PriceBefore"], r["PriceAfter"], r["Price2Before"], r["Price2After"], r["TopBefore"], r["TopAfter"], r["BottomBefore"], r["BottomAfter"], r["state"], r["shr"], r["EmpBh"] });
             DataRow k = kc.getKuCunByItemBh("Item-1").Rows[0];
