@@ -92,7 +92,7 @@ namespace QuateVex.report
             this.textBox1.Size = new Size(140, 21);
             this.dateTimePicker1.Location = new Point(84, 12);
             this.dateTimePicker1.Name = "dateTimePicker1";
-            this.dateTimePicker1.Size = new Size(130, 21);
+            this.dateTimePicker1.Size = new Size(200, 21);
             this.button1.Location = new Point(330, 11);
             this.button1.Name = "button1";
             this.button1.Size = new Size(68, 23);

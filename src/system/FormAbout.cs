@@ -47,12 +47,13 @@ namespace system
             this.label2.AutoSize = true;
             this.label2.Location = new Point(22, 48);
             this.label2.Name = "label2";
-            this.label2.Text = "版本：" + Application.ProductVersion;
+            this.label2.Text = "版本：" + typeof(FormAbout).Assembly.GetName().Version;
             this.textBox1.Location = new Point(20, 72);
             this.textBox1.Multiline = true;
             this.textBox1.Name = "textBox1";
             this.textBox1.ReadOnly = true;
             this.textBox1.ScrollBars = ScrollBars.Vertical;
+            this.textBox1.TabStop = false;
             this.textBox1.Size = new Size(460, 300);
             this.textBox1.Text = string.Join(Environment.NewLine, new[] {
                 "使用指南",
