@@ -87,6 +87,7 @@ namespace QuateVex.ZhangKuan
             this.dateTo = addDate("至：", null);
             this.buttonGet = (Button)place("", new Button(), null);
             this.buttonGet.Text = "提取未收销售单";
+            this.buttonGet.Height = 24;
             this.buttonGet.Click += new EventHandler(this.buttonGet_Click);
             this.dataGridView2 = addGrid(lines, "DjBh", "销售单号", "DjDate", "销售日期", "DjJe", "单据金额", "ys", "未收金额", "ss", "本次收款", "ms", "免收");
             this.dataGridView2.Name = "dataGridView2";

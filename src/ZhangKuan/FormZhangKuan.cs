@@ -73,7 +73,9 @@ namespace QuateVex.ZhangKuan
 
         protected DateTimePicker addDate(string label, string column)
         {
-            return (DateTimePicker)place(label, new DateTimePicker(), column);
+            DateTimePicker d = new DateTimePicker();
+            d.Format = DateTimePickerFormat.Short;
+            return (DateTimePicker)place(label, d, column);
         }
 
         // A supplier or customer by name: the list offers the archive's matches of the typed text.
@@ -82,6 +84,7 @@ namespace QuateVex.ZhangKuan
             ComboBox c = (ComboBox)place(label, new ComboBox(), column);
             c.Tag = find;
             c.DropDown += new EventHandler(picker_DropDown);
+            picker_DropDown(c, null);
             return c;
         }
 
@@ -212,11 +215,13 @@ namespace QuateVex.ZhangKuan
         private void picker_DropDown(object sender, EventArgs e)
         {
             ComboBox c = (ComboBox)sender;
-            DataTable dt = ((Func<string, DataTable>)c.Tag)(c.Text);
+            string text = c.Text;
+            DataTable dt = ((Func<string, DataTable>)c.Tag)(text);
             c.Items.Clear();
             if (dt != null)
                 foreach (DataRow r in dt.Rows)
                     c.Items.Add(r["Name"].ToString());
+            c.Text = text;
         }
 
         protected void button1_Click(object sender, EventArgs e)
@@ -334,6 +339,7 @@ namespace QuateVex.ZhangKuan
             this.dateTimePicker1.Location = new Point(72, 11);
             this.dateTimePicker1.Name = "dateTimePicker1";
             this.dateTimePicker1.Size = new Size(120, 21);
+            this.dateTimePicker1.Format = this.dateTimePicker2.Format = DateTimePickerFormat.Short;
             this.dateTimePicker1.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
             this.label2.Location = new Point(200, 15);
             this.label2.Size = new Size(65, 14);
