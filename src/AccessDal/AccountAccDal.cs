@@ -10,18 +10,7 @@ namespace QuateVex.AccessDal
 
         public string getBh()
         {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from Account order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return "Account-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return "Account-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh("Account");
         }
 
         public bool addAccount(string bh, string Name, string Bank, string Acc, decimal je, string des)

@@ -11,18 +11,7 @@ namespace QuateVex.AccessDal
 
         public string getBh()
         {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql(CommonBaoXianRec.sql_getNewBh);
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return "BaoXianRec-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return "BaoXianRec-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh(CommonBaoXianRec.sql_getNewBh, "BaoXianRec");
         }
 
         public bool addBaoXianRec(string bh, string Corp, string CorpTel, string Lxr, string Tel, string Bank, string Acc, string Addr, string PostCode, string Des)

@@ -60,6 +60,34 @@ namespace QuateVex.AccessDal
             }
         }
 
+        /// <summary>
+        /// The next number of a table: "Prefix-1" for an empty table, else the number after the
+        /// '-' of the newest row plus one; "return_error" on failure.
+        /// </summary>
+        public string getNewBh(string sql, string prefix)
+        {
+            try
+            {
+                DataSet ds = getDataSetBySql(sql);
+                if (ds == null || ds.Tables[0].Rows.Count == 0)
+                    return prefix + "-1";
+                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
+                return prefix + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
+            }
+            catch (Exception e)
+            {
+                return "return_error";
+            }
+        }
+
+        /// <summary>
+        /// The next number of a table whose numbers use the table's name as prefix.
+        /// </summary>
+        public string getNewBh(string table)
+        {
+            return getNewBh("select top 1 bh from " + table + " order by id desc", table);
+        }
+
         private OleDbCommand command(string sql, OleDbConnection Conn, object[] values)
         {
             OleDbCommand Cmd = new OleDbCommand(sql, Conn);

@@ -17,28 +17,12 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return newBh("CaiGouDingHuo");
+            return dal.getNewBh("CaiGouDingHuo");
         }
 
         public string getNewBhCaiGouDingHuoDetail()
         {
-            return newBh("CaiGouDingHuoDetail");
-        }
-
-        private string newBh(string table)
-        {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return table + "-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh("CaiGouDingHuoDetail");
         }
 
         public bool addCaiGouDingHuo(string bh, DateTime zdate, string oper, string ywy, string supbh, string js, string hy, string fptype, string ht, string bj, DateTime xq, DateTime yj, DateTime yxq, string addr, decimal dje, string bz, string state, string shr, string des)

@@ -22,32 +22,17 @@ namespace QuateVex.AccessDal
 
         public string getNewBhCaiGouRec()
         {
-            return newBh("CaiGouRec");
+            return dal.getNewBh("CaiGouRec");
         }
 
         public string getNewBhCaiGouDetail()
         {
-            return newBh("CaiGouDetail");
+            return dal.getNewBh("CaiGouDetail");
         }
 
         /// <summary>
         /// "T-n" of the row with the highest id becomes "T-(n+1)"; "T-1" for an empty table.
         /// </summary>
-        private string newBh(string table)
-        {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return table + "-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
-        }
 
         public bool addCaiGouRec(string bh, DateTime zdate, string oper, string sup, string ck, string ywy, string js, string fp, string hy, decimal ckje, decimal yhje, decimal yfje, decimal sfje, decimal yf, DateTime fdate, DateTime xdate, string jsr, string dhbh, string state, string shr, string des)
         {

@@ -14,18 +14,7 @@ namespace QuateVex.AccessDal
 
         public string getBh()
         {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql(CommonCangKu.sql_getNewBh);
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return "CangKu-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return "CangKu-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh(CommonCangKu.sql_getNewBh, "CangKu");
         }
 
         public bool addCk(string bh, string name, string addr, string fzr, string tel, string fax, string des)

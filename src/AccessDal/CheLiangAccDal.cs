@@ -10,18 +10,7 @@ namespace QuateVex.AccessDal
 
         public string getBh()
         {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from CheLiang order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return "CheLiang-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return "CheLiang-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh("CheLiang");
         }
 
         public bool addCheLiang(string bh, string CusBh, string CusName, string Lxr, string Tel, string Xh, string Pz, string Pp, string Jg, string Ys, string Vin, string FdjBm, string DpBm, string CjBm, string Ltppq, string Ltpph, string Ltggq, string Ltggh, string Yxpp, string Dppp, string Lwppq, string Lwpph, string Lwggq, string Lwggh, string Dpgg, decimal Pql, string Sfyzyx, string Sfyzlw, string Cyltpp, string Cyltgg, decimal Cslc, decimal Ypjlc, DateTime HtDate, DateTime CjDate, DateTime HyDate, string Des)

@@ -15,18 +15,7 @@ namespace QuateVex.AccessDal
 
         public string getBh()
         {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql(CommonDepartment.sql_getNewBh);
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return "Department-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return "Department-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh(CommonDepartment.sql_getNewBh, "Department");
         }
 
         public bool createRoot(string bh, string Name, string Leader, string Des)

@@ -14,28 +14,12 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return newBh(CommonDiaoBoRec.sql_getNewBh, "DiaoBoRec");
+            return dal.getNewBh(CommonDiaoBoRec.sql_getNewBh, "DiaoBoRec");
         }
 
         public string getBhDiaoBoDetail()
         {
-            return newBh(CommonDiaoBoRec.sql_getNewBhDiaoBoDetail, "DiaoBoDetail");
-        }
-
-        private string newBh(string sql, string prefix)
-        {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql(sql);
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return prefix + "-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return prefix + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh(CommonDiaoBoRec.sql_getNewBhDiaoBoDetail, "DiaoBoDetail");
         }
 
         public bool addDiaoBoRec(string bh, DateTime zdate, string oper, string ywy, string sqr, string cck, string rck, string state, string shr, string des)

@@ -18,18 +18,7 @@ namespace QuateVex.AccessDal
         /// </summary>
         public string getBh()
         {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql(CommonEmp.sql_getNewBh);
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return "Emp-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return "Emp-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh(CommonEmp.sql_getNewBh, "Emp");
         }
 
         public bool createEmp(string bh, string Name, string pwd, string State, string Pic, DateTime BirthDay, string Sex, string XueLi, string JiGuan, string DepartBh, string Pos, DateTime RuDate, string PbType, string IsY, string CangKuBh, string Tel, string PostCode, string HomeTel, string Sfz, string Email, string Addr, decimal Salary, string Des)

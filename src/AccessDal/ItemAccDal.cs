@@ -14,28 +14,12 @@ namespace QuateVex.AccessDal
 
         public string getBhItem()
         {
-            return newBh("Item");
+            return dal.getNewBh("Item");
         }
 
         public string getBhItemType()
         {
-            return newBh("ItemType");
-        }
-
-        private string newBh(string table)
-        {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return table + "-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh("ItemType");
         }
 
         public bool createItem(string bh, string ItemTypeBh, string Bm, string tm, string Name, string SupBh, string Unit, decimal Price, decimal Price2, decimal MemberPrice,

@@ -15,32 +15,17 @@ namespace QuateVex.AccessDal
 
         public string getNewBhKcChangeRec()
         {
-            return newBh("KcChangeRec");
+            return dal.getNewBh("KcChangeRec");
         }
 
         public string getNewBhKuCun()
         {
-            return newBh("KuCun");
+            return dal.getNewBh("KuCun");
         }
 
         /// <summary>
         /// "T-n" of the row with the highest id becomes "T-(n+1)"; "T-1" for an empty table.
         /// </summary>
-        private string newBh(string table)
-        {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return table + "-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
-        }
 
         public bool addKcChangeRec(string bh, DateTime TDate, string CkBh, string Cw, string ItemBh, string ItemBm, string TType, string ItemName, string ItemDes,
             decimal PriceBefore, decimal PriceAfter, decimal Price2Before, decimal Price2After, decimal NumBefore, decimal NumAfter,

@@ -16,28 +16,12 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return newBh("RuKuRec");
+            return dal.getNewBh("RuKuRec");
         }
 
         public string getNewBhRuKuDetail()
         {
-            return newBh("RuKuRecDetail");
-        }
-
-        private string newBh(string table)
-        {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return table + "-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh("RuKuRecDetail");
         }
 
         public bool addRuKuRec(string bh, string res, string oper, DateTime zdate, string ckbh, string ywy, string ysdh, string sqr, string shr, string state, string des)

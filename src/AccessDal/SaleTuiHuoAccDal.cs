@@ -15,28 +15,12 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return newBh("SaleTuiHuoRec");
+            return dal.getNewBh("SaleTuiHuoRec");
         }
 
         public string getNewBhSaleTuiHuoDetail()
         {
-            return newBh("SaleTuiHuoDetail");
-        }
-
-        private string newBh(string table)
-        {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return table + "-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh("SaleTuiHuoDetail");
         }
 
         public bool addSaleTuiHuoRec(string bh, string SaleRecBh, string ckbh, string cusbh, DateTime zdate, string oper, string ywy, string JsType, string HyType, string FpType, string FpHao, decimal dc, string addr, DateTime sdate, DateTime qx, string state, string shr, string des)

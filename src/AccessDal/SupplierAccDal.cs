@@ -13,18 +13,7 @@ namespace QuateVex.AccessDal
 
         public string getBh()
         {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from Supplier order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return "Supplier-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return "Supplier-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh("Supplier");
         }
 
         public bool createSupplier(string bh, string Name, string DistrictBh, string SupCategoryBh, string Tel, string Fax, string Contact, string Mobile, string Address, string YeWuYuan, string FpType, string Email,

@@ -13,28 +13,12 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return newBh("TuiHuoRec");
+            return dal.getNewBh("TuiHuoRec");
         }
 
         public string getNewBhTuiHuoDetail()
         {
-            return newBh("TuiHuoDetail");
-        }
-
-        private string newBh(string table)
-        {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return table + "-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh("TuiHuoDetail");
         }
 
         public bool addTuiHuoRec(string bh, string rkbh, string ckbh, string ywy, string oper, DateTime zdate, string supno, string jstype, string fptype, string fphao, string hytype, decimal dc, string addr, DateTime fdate, DateTime jdate, string state, string shr, string des)

@@ -6,24 +6,9 @@ namespace QuateVex.AccessDal
 {
     public class VipAccDal : BaseDal, IVip
     {
-        private string newBh(string table)
-        {
-            try
-            {
-                DataSet ds = getDataSetBySql("select top 1 bh from " + table + " order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return table + "-1";
-                return table + "-" + (Convert.ToInt64(ds.Tables[0].Rows[0][0].ToString().Split('-')[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
-        }
-
         public string getNewBh()
         {
-            return newBh("Vip");
+            return getNewBh("Vip");
         }
 
         public bool addVip(string bh, string CusBh, string name, string pz, string pp, string cx, string CPrice, string sex, string tel, string mob, string sfz, DateTime birth,

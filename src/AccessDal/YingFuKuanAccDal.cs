@@ -10,7 +10,7 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return newBh("YingFuKuan");
+            return dal.getNewBh("YingFuKuan");
         }
 
         public bool addYingFuKuan(string bh, DateTime zdate, string oper, string SupBh, string ztype, string bank, string acc, decimal yf, decimal byf, DateTime qx, string ysdh, string des)
@@ -32,22 +32,6 @@ namespace QuateVex.AccessDal
         public DataTable getYingFuKuanBySupBh(string SupBh)
         {
             return dal.getDataTable("select * from YingFuKuan where SupBh=@SupBh order by id", SupBh);
-        }
-
-        private string newBh(string table)
-        {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return table + "-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception)
-            {
-                return "return_error";
-            }
         }
     }
 }

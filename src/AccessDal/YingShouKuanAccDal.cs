@@ -11,7 +11,7 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return newBh("YingShouKuan");
+            return dal.getNewBh("YingShouKuan");
         }
 
         public bool addYingShouKuan(string bh, DateTime zdate, string oper, string CusBh, string ztype, string bank, string acc, decimal ys, decimal bys, DateTime qx, string ysdh, string des)
@@ -32,22 +32,6 @@ namespace QuateVex.AccessDal
         public DataTable getYingShouKuanByCusBh(string CusBh)
         {
             return dal.getDataTable(CommonYingShouKuan.sql_getYingShouKuanByCusBh, CusBh);
-        }
-
-        private string newBh(string table)
-        {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return table + "-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception)
-            {
-                return "return_error";
-            }
         }
     }
 }

@@ -11,7 +11,7 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return newBh("YuFuKuan");
+            return dal.getNewBh("YuFuKuan");
         }
 
         public bool addYuFuKuan(string bh, DateTime zdate, string oper, string danwei, string ztype, string bank, string acc,
@@ -39,22 +39,6 @@ namespace QuateVex.AccessDal
         public DataTable getYuFuKuanByDate(DateTime bd, DateTime ed)
         {
             return dal.getDataTable(CommonYuFuKuan.sql_getYuFuKuanByDate, bd, ed);
-        }
-
-        private string newBh(string table)
-        {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return table + "-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception)
-            {
-                return "return_error";
-            }
         }
     }
 }

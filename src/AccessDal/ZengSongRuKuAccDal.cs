@@ -16,28 +16,12 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return newBh("ZengSongRuKuRec");
+            return dal.getNewBh("ZengSongRuKuRec");
         }
 
         public string getNewBhZengSongRuKuDetail()
         {
-            return newBh("ZengSongRuKuDetail");
-        }
-
-        private string newBh(string table)
-        {
-            try
-            {
-                DataSet ds = dal.getDataSetBySql("select top 1 bh from " + table + " order by id desc");
-                if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    return table + "-1";
-                string[] strs = ds.Tables[0].Rows[0][0].ToString().Split('-');
-                return table + "-" + Convert.ToString(Convert.ToInt64(strs[1]) + 1);
-            }
-            catch (Exception e)
-            {
-                return "return_error";
-            }
+            return dal.getNewBh("ZengSongRuKuDetail");
         }
 
         public bool addZengSongRuKuRec(string bh, string supbh, string ckbh, string ysdh, string jsr, DateTime zdate, string state, string oper, string shr, string des)
