@@ -15,10 +15,11 @@ namespace QuateVex.AccessDal
 
         /// <summary>
         /// The columns the document grids bind: sup and ck are the supplier's and warehouse's names.
-        /// Left joins keep a document whose supplier or warehouse is missing.
+        /// Left joins keep a document whose supplier or warehouse is missing. The dates cover whole
+        /// days, from the start day's midnight to the midnight after the end day.
         /// </summary>
         private const string sql_select = "select a.bh,a.oper,b.Name as sup,a.ywy,a.js,a.fp,a.hy,a.zdate,a.ckje,a.yhje,a.yfje,a.sfje,a.yf,a.fdate,a.xdate,a.jsr,c.name as ck,a.dhbh,a.state,a.shr,a.des " +
-            "from (CaiGouRec a left join Supplier b on a.sup=b.bh) left join CangKu c on a.ck=c.bh where a.zdate>=@sd and a.zdate<=@ed and ";
+            "from (CaiGouRec a left join Supplier b on a.sup=b.bh) left join CangKu c on a.ck=c.bh where a.zdate>=@sd and a.zdate<@ed and ";
 
         public string getNewBhCaiGouRec()
         {
@@ -29,10 +30,6 @@ namespace QuateVex.AccessDal
         {
             return dal.getNewBh("CaiGouDetail");
         }
-
-        /// <summary>
-        /// "T-n" of the row with the highest id becomes "T-(n+1)"; "T-1" for an empty table.
-        /// </summary>
 
         public bool addCaiGouRec(string bh, DateTime zdate, string oper, string sup, string ck, string ywy, string js, string fp, string hy, decimal ckje, decimal yhje, decimal yfje, decimal sfje, decimal yf, DateTime fdate, DateTime xdate, string jsr, string dhbh, string state, string shr, string des)
         {
@@ -53,32 +50,32 @@ namespace QuateVex.AccessDal
 
         public DataTable getCaiGouByDateSup(DateTime sd, DateTime ed, string sup)
         {
-            return dal.getDataTable(sql_select + "b.Name like '%'+@sup+'%' and a.state='已审核' order by a.id", sd, ed, sup);
+            return dal.getDataTable(sql_select + "b.Name like '%'+@sup+'%' and a.state='已审核' order by a.id", sd.Date, ed.Date.AddDays(1), sup);
         }
 
         public DataTable getCaiGouByDateOper(DateTime sd, DateTime ed, string oper)
         {
-            return dal.getDataTable(sql_select + "a.oper like '%'+@oper+'%' and a.state='已审核' order by a.id", sd, ed, oper);
+            return dal.getDataTable(sql_select + "a.oper like '%'+@oper+'%' and a.state='已审核' order by a.id", sd.Date, ed.Date.AddDays(1), oper);
         }
 
         public DataTable getCaiGouByDateYwy(DateTime sd, DateTime ed, string ywy)
         {
-            return dal.getDataTable(sql_select + "a.ywy like '%'+@ywy+'%' and a.state='已审核' order by a.id", sd, ed, ywy);
+            return dal.getDataTable(sql_select + "a.ywy like '%'+@ywy+'%' and a.state='已审核' order by a.id", sd.Date, ed.Date.AddDays(1), ywy);
         }
 
         public DataTable getCaiGouByDateSup2(DateTime sd, DateTime ed, string sup)
         {
-            return dal.getDataTable(sql_select + "b.Name like '%'+@sup+'%' and a.state='未审核' order by a.id", sd, ed, sup);
+            return dal.getDataTable(sql_select + "b.Name like '%'+@sup+'%' and a.state='未审核' order by a.id", sd.Date, ed.Date.AddDays(1), sup);
         }
 
         public DataTable getCaiGouByDateOper2(DateTime sd, DateTime ed, string oper)
         {
-            return dal.getDataTable(sql_select + "a.oper like '%'+@oper+'%' and a.state='未审核' order by a.id", sd, ed, oper);
+            return dal.getDataTable(sql_select + "a.oper like '%'+@oper+'%' and a.state='未审核' order by a.id", sd.Date, ed.Date.AddDays(1), oper);
         }
 
         public DataTable getCaiGouByDateYwy2(DateTime sd, DateTime ed, string ywy)
         {
-            return dal.getDataTable(sql_select + "a.ywy like '%'+@ywy+'%' and a.state='未审核' order by a.id", sd, ed, ywy);
+            return dal.getDataTable(sql_select + "a.ywy like '%'+@ywy+'%' and a.state='未审核' order by a.id", sd.Date, ed.Date.AddDays(1), ywy);
         }
 
         public DataTable getDetailByCaiGouRecBh(string CaiGouRecBh)

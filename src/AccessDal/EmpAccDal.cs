@@ -13,9 +13,6 @@ namespace QuateVex.AccessDal
     {
         private readonly BaseDal dal = new BaseDal();
 
-        /// <summary>
-        /// "Emp-n" of the row with the highest id becomes "Emp-(n+1)"; "Emp-1" for an empty table.
-        /// </summary>
         public string getBh()
         {
             return dal.getNewBh(CommonEmp.sql_getNewBh, "Emp");

@@ -23,10 +23,6 @@ namespace QuateVex.AccessDal
             return dal.getNewBh("KuCun");
         }
 
-        /// <summary>
-        /// "T-n" of the row with the highest id becomes "T-(n+1)"; "T-1" for an empty table.
-        /// </summary>
-
         public bool addKcChangeRec(string bh, DateTime TDate, string CkBh, string Cw, string ItemBh, string ItemBm, string TType, string ItemName, string ItemDes,
             decimal PriceBefore, decimal PriceAfter, decimal Price2Before, decimal Price2After, decimal NumBefore, decimal NumAfter,
             decimal TopBefore, decimal TopAfter, decimal BottomBefore, decimal BottomAfter, string Reason, string EmpBh, string state, string shr, string Des)
