@@ -114,8 +114,7 @@ namespace QuateVex.AccessDal
         }
 
         /// <summary>
-        /// Deletes the voucher header only. Detail lines that share its bh through FkBh are not
-        /// touched here.
+        /// Deletes the voucher header and its detail lines (FkBh).
         /// </summary>
         public bool deleteFuKuanRecByBh(string bh)
         {
@@ -125,6 +124,8 @@ namespace QuateVex.AccessDal
                 OleDbCommand Cmd = new OleDbCommand("delete from FuKuanRec where bh=@bh", Conn);
                 Cmd.Parameters.AddWithValue("@bh", bh);
                 Conn.Open();
+                Cmd.ExecuteNonQuery();
+                Cmd.CommandText = "delete from FuKuanDetail where FkBh=@bh";
                 Cmd.ExecuteNonQuery();
                 Conn.Close();
                 return true;

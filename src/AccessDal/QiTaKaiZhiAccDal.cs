@@ -11,7 +11,7 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return dal.getNewBh("QiTaKaiZhi");
+            return dal.getNewBh(CommonQiTaKaiZhi.sql_getNewBh, "QiTaKaiZhi");
         }
 
         public bool addQiTaKaiZhi(string bh, DateTime zdate, string oper, string danwei, string ztype, string bank, string acc, decimal wy, decimal je, string xm, string FpType, string FpHao, string JsType, string JsAcc, string ZpHao, string PzHao, string wb, string state, string shr, string des)

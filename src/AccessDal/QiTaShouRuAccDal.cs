@@ -11,7 +11,7 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return dal.getNewBh("QiTaShouRu");
+            return dal.getNewBh(CommonQiTaShouRu.sql_getNewBh, "QiTaShouRu");
         }
 
         public bool addQiTaShouRu(string bh, DateTime zdate, string oper, string danwei, string ztype, string bank, string acc, decimal je, string xm, string FpType, string FpHao, string JsType, string JsAcc, string ZpHao, string PzHao, string Wb, string state, string shr, string des)

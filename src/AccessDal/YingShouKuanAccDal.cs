@@ -11,7 +11,7 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return dal.getNewBh("YingShouKuan");
+            return dal.getNewBh(CommonYingShouKuan.sql_getNewBh, "YingShouKuan");
         }
 
         public bool addYingShouKuan(string bh, DateTime zdate, string oper, string CusBh, string ztype, string bank, string acc, decimal ys, decimal bys, DateTime qx, string ysdh, string des)

@@ -11,7 +11,7 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return dal.getNewBh("YuFuKuan");
+            return dal.getNewBh(CommonYuFuKuan.sql_getNewBh, "YuFuKuan");
         }
 
         public bool addYuFuKuan(string bh, DateTime zdate, string oper, string danwei, string ztype, string bank, string acc,

@@ -60,7 +60,8 @@ namespace QuateVex.ZhangKuan
             c.Size = new Size(140, 21);
             Controls.Add(l);
             Controls.Add(c);
-            binds[c] = column;
+            if (!(c is Button))
+                binds[c] = column;
             cell++;
             ClientSize = new Size(900, y + 36);
             return c;

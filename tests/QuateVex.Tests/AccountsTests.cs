@@ -137,6 +137,7 @@ namespace QuateVex.Tests
             using (var d = new Dialogs(DialogResult.Yes))
                 Click(f, "button5_Click");
             Assert.Empty(List(f).Rows);
+            Assert.Empty(new FuKuanAccDal().getFuKuanDetailByFuKuanBh("FuKuanRec-1").Rows);
         }
 
         [Fact]
@@ -194,6 +195,7 @@ namespace QuateVex.Tests
             IShouKuanRec dal = new ShouKuanAccDal();
             Assert.Equal(150m, Convert.ToDecimal(List(f).Rows[0]["je"]));
             Assert.Equal(2, dal.getShouKuanDetailByShouKuanBh("ShouKuanRec-1").Rows.Count);
+            Assert.Equal("提取未收销售单", Get<Button>(f, "buttonGet").Text);
         }
 
         [Fact]
