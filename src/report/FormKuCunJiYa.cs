@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 
 namespace QuateVex.report
@@ -8,15 +9,7 @@ namespace QuateVex.report
         {
             Name = "FormKuCunJiYa";
             setup("库存积压报表", new[] { "商品名称", "商品编码", "商品类型" }, "ItemName", "商品名称", "ItemBm", "商品编码", "ItemType", "商品类型", "Num", "库存数量", "KcTop", "库存上限", "cha", "积压数量");
-        }
-
-        protected override DataTable query()
-        {
-            if (comboBox1.Text == "商品编码")
-                return report.getKuCunJiYaByItemBm(textBox1.Text);
-            if (comboBox1.Text == "商品类型")
-                return report.getKuCunJiYaByItemType(textBox1.Text);
-            return report.getKuCunJiYaByItemName(textBox1.Text);
+            finders = new Func<string, DataTable>[] { report.getKuCunJiYaByItemName, report.getKuCunJiYaByItemBm, report.getKuCunJiYaByItemType };
         }
     }
 }

@@ -21,6 +21,7 @@ namespace QuateVex.report
         protected DateTimePicker dateTimePicker1;
         protected Button button1;
         protected DataGridView dataGridView1;
+        protected Func<string, DataTable>[] finders;
 
         public FormReport()
         {
@@ -29,6 +30,7 @@ namespace QuateVex.report
 
         /// <summary>
         /// Title, the criteria (null for a date report), then the columns as pairs of field and header.
+        /// A criterion report sets finders, one a criterion; a date report overrides query.
         /// </summary>
         protected void setup(string text, string[] criteria, params string[] cols)
         {
@@ -53,7 +55,7 @@ namespace QuateVex.report
 
         protected virtual DataTable query()
         {
-            return null;
+            return finders[comboBox1.SelectedIndex](textBox1.Text);
         }
 
         protected void button1_Click(object sender, EventArgs e)
