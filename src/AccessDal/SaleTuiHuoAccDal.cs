@@ -15,12 +15,12 @@ namespace QuateVex.AccessDal
 
         public string getNewBh()
         {
-            return dal.getNewBh("SaleTuiHuoRec");
+            return dal.getNewBh(CommonSaleTuiHuoRec.sql_getNewBh, "SaleTuiHuoRec");
         }
 
         public string getNewBhSaleTuiHuoDetail()
         {
-            return dal.getNewBh("SaleTuiHuoDetail");
+            return dal.getNewBh(CommonSaleTuiHuoRec.sql_getNewBhSaleTuiHuoDetail, "SaleTuiHuoDetail");
         }
 
         public bool addSaleTuiHuoRec(string bh, string SaleRecBh, string ckbh, string cusbh, DateTime zdate, string oper, string ywy, string JsType, string HyType, string FpType, string FpHao, decimal dc, string addr, DateTime sdate, DateTime qx, string state, string shr, string des)

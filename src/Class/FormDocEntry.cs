@@ -10,6 +10,7 @@ namespace QuateVex.Class
     // Document entry layout. Protected API for subclasses (add the header fields in the constructor):
     //   addText(label[, text]), addCombo(label, dt, display, value), addDate(label)  header fields, 4 a row
     //   picked(combo, what) / number(textBox, what, out d)  refuse an unpicked combo / a non-number with a message
+    //   refuse(text)  shows text and answers false
     //   priceColumn  item column the line price defaults to ("Price"; "Price2" for the cost)
     //   lines  DataTable ItemBh, bm, ItemName, unit, num, price, je (= num * price); total() sums je
     //   virtual bool save()  validate the header, write record + lines; true clears for the next one
@@ -101,6 +102,12 @@ namespace QuateVex.Class
             if (decimal.TryParse(t.Text, out d))
                 return true;
             MessageBox.Show(what + "必须是数字!", "提示");
+            return false;
+        }
+
+        protected static bool refuse(string text)
+        {
+            MessageBox.Show(text, "提示");
             return false;
         }
 

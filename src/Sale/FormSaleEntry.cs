@@ -28,11 +28,5 @@ namespace QuateVex.Sale
             if (dt != null)
                 comboCus.DataSource = dt;
         }
-
-        protected static bool refuse(string text)
-        {
-            MessageBox.Show(text, "提示");
-            return false;
-        }
     }
 }

@@ -23,23 +23,11 @@ namespace QuateVex.ShenHe
             return FormCaiGouTuiHuoQuery.lines(bh);
         }
 
-        // State first, then each line's quantity leaves the stock of the item found by its code.
         protected override bool approve(string bh)
         {
             ITuiHuo th = new TuiHuoAccDal();
-            IItem item = new ItemAccDal();
-            IKcChangeRec rec = new KcChangeAccDal();
-            if (!th.updateTuiHuoState(bh, "已审核", QuateVex.common.Common.UserName))
-                return false;
             DataTable dt = th.getTuiHuoDetailByBh(bh);
-            bool ok = dt != null;
-            for (int i = 0; ok && i < dt.Rows.Count; i++)
-            {
-                DataTable it = item.getItemByBm(dt.Rows[i]["bm"].ToString());
-                if (it != null && it.Rows.Count > 0)
-                    ok = rec.downKuCunNum(Class.Tool.MyConvertDecimal(dt.Rows[i]["num"].ToString()), it.Rows[0]["bh"].ToString());
-            }
-            return ok;
+            return dt != null && th.updateTuiHuoState(bh, "已审核", QuateVex.common.Common.UserName) && moveStock(dt, "bm", false);
         }
 
         private void InitializeComponent()

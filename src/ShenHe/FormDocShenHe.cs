@@ -1,11 +1,15 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
+using QuateVex.inter;
+using QuateVex.AccessDal;
 
 namespace QuateVex.ShenHe
 {
     // Approval layout: FormDocQuery (setup, addColumns, query, detail) plus the 审核 button column fsh,
     // dataGridView1's second column. Protected API:
     //   virtual bool approve(bh)   sets the state (已审核, shr = Common.UserName) and applies the stock rule
+    //   moveStock(lines, bm, up)   each line's num up or down the stock of its item (ItemBh, or found by the code in column bm)
     //   handler: dataGridView1_CellContentClick (a click on 审核 asks Yes/No, approves, re-runs the query)
     public class FormDocShenHe : QuateVex.q.FormDocQuery
     {
@@ -19,6 +23,22 @@ namespace QuateVex.ShenHe
         protected virtual bool approve(string bh)
         {
             return false;
+        }
+
+        protected static bool moveStock(DataTable lines, string bm, bool up)
+        {
+            IItem item = new ItemAccDal();
+            IKcChangeRec kc = new KcChangeAccDal();
+            bool ok = lines != null;
+            for (int i = 0; ok && i < lines.Rows.Count; i++)
+            {
+                DataRow r = lines.Rows[i];
+                DataTable it = bm == null ? null : item.getItemByBm(r[bm].ToString());
+                string bh = bm == null ? r["ItemBh"].ToString() : it != null && it.Rows.Count > 0 ? it.Rows[0]["bh"].ToString() : "";
+                decimal num = Class.Tool.MyConvertDecimal(r["num"].ToString());
+                ok = up ? kc.upKuCunNum(num, bh) : kc.downKuCunNum(num, bh);
+            }
+            return ok;
         }
 
         protected void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)

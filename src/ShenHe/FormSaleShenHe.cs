@@ -26,13 +26,8 @@ namespace QuateVex.ShenHe
         protected override bool approve(string bh)
         {
             ISaleRec sr = new SaleRecAccDal();
-            IKcChangeRec kc = new KcChangeAccDal();
             DataTable dt = sr.getSaleRecDetailBySaleRecBh(bh);
-            bool ok = dt != null && sr.updateSaleRecState("已审核", common.Common.UserName, bh);
-            if (ok)
-                foreach (DataRow r in dt.Rows)
-                    ok = kc.downKuCunNum(Class.Tool.MyConvertDecimal(r["num"].ToString()), r["ItemBh"].ToString()) && ok;
-            return ok;
+            return dt != null && sr.updateSaleRecState("已审核", common.Common.UserName, bh) && moveStock(dt, null, false);
         }
 
         private void InitializeComponent()

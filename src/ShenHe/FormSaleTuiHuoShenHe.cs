@@ -26,17 +26,8 @@ namespace QuateVex.ShenHe
         protected override bool approve(string bh)
         {
             ISaleTuiHuoRec th = new SaleTuiHuoAccDal();
-            IKcChangeRec kc = new KcChangeAccDal();
-            IItem item = new ItemAccDal();
             DataTable dt = th.getSaleTuiHuoDetailBySaleTuiHuoBh(bh);
-            bool ok = dt != null && th.updateSaleTuiHuoState(bh, "已审核", common.Common.UserName);
-            if (ok)
-                foreach (DataRow r in dt.Rows)
-                {
-                    DataTable it = item.getItemByBm(r["ItemBm"].ToString());
-                    ok = it != null && it.Rows.Count > 0 && kc.upKuCunNum(Class.Tool.MyConvertDecimal(r["num"].ToString()), it.Rows[0]["bh"].ToString()) && ok;
-                }
-            return ok;
+            return dt != null && th.updateSaleTuiHuoState(bh, "已审核", common.Common.UserName) && moveStock(dt, "ItemBm", true);
         }
 
         private void InitializeComponent()

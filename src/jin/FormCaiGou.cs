@@ -45,9 +45,7 @@ namespace QuateVex.jin
             foreach (DataRow r in lines.Rows)
                 ok = ok && cg.addCaiGouDetail(cg.getNewBhCaiGouDetail(), bh, r["ItemBh"].ToString(), r["ItemName"].ToString(), "", r["unit"].ToString(),
                     (decimal)r["num"], (decimal)r["price"], (decimal)r["je"], 0, 0, "");
-            if (!ok)
-                MessageBox.Show("保存失败!", "提示");
-            return ok;
+            return ok || refuse("保存失败!");
         }
 
         private void InitializeComponent()

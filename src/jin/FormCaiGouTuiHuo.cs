@@ -36,9 +36,7 @@ namespace QuateVex.jin
                 textJs.Text, textFp.Text, textFphao.Text, textHy.Text, 0, "", DateTime.Now, DateTime.Now, "未审核", "", textDes.Text);
             foreach (DataRow r in lines.Rows)
                 ok = ok && th.addTuiHuoDetail(bh, r["bm"].ToString(), "", r["ItemName"].ToString(), (decimal)r["price"], 0, (decimal)r["num"], 0, "", "");
-            if (!ok)
-                MessageBox.Show("保存失败!", "提示");
-            return ok;
+            return ok || refuse("保存失败!");
         }
 
         private void InitializeComponent()

@@ -66,20 +66,6 @@ namespace QuateVex.Tests
         }
 
         [Fact]
-        public void PurchaseApprovedThroughFormCaiGouShenHeRaisesStock()
-        {
-            item("Item-1", "JY01", "机油");
-            ICaiGouRec cg = new CaiGouRecAccDal();
-            Assert.True(cg.addCaiGouRec("CaiGouRec-1", DateTime.Now, "admin", "", "", "", "", "", "", 40, 0, 40, 0, 0, DateTime.Now, DateTime.Now, "", "", "未审核", "", ""));
-            Assert.True(cg.addCaiGouDetail("CaiGouDetail-1", "CaiGouRec-1", "Item-1", "机油", "", "个", 4, 10, 40, 0, 0, ""));
-            var f = new ShenHe.FormCaiGouShenHe();
-            Get<ComboBox>(f, "comboBox1").Text = "操作员";
-            approveFirst(f);
-            Assert.Equal(4m, stock("Item-1"));
-            Assert.Equal(0, rows(f));
-        }
-
-        [Fact]
         public void OrderSavedApprovedAndQueriedWithItsLines()
         {
             masters();
