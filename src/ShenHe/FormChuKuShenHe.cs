@@ -30,14 +30,8 @@ namespace QuateVex.ShenHe
 
         protected override bool approve(string bh)
         {
-            IKcChangeRec kc = new KcChangeAccDal();
             DataTable dt = ck.getChuKuDetailByChuKuBh(bh);
-            if (dt == null || !ck.updateChuKuState(bh, "已审核", Common.UserName))
-                return false;
-            foreach (DataRow r in dt.Rows)
-                if (!kc.downKuCunNum(Class.Tool.MyConvertDecimal(r["num"].ToString()), r["ItemBh"].ToString()))
-                    return false;
-            return true;
+            return dt != null && ck.updateChuKuState(bh, "已审核", Common.UserName) && moveStock(dt, null, false);
         }
     }
 }

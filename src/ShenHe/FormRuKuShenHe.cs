@@ -36,14 +36,8 @@ namespace QuateVex.ShenHe
 
         protected override bool approve(string bh)
         {
-            IKcChangeRec kc = new KcChangeAccDal();
             DataTable dt = rk.getDetailByRuKuRecBh(bh);
-            if (dt == null || !rk.updateRuKuState(bh, "已审核", Common.UserName))
-                return false;
-            foreach (DataRow r in dt.Rows)
-                if (!kc.upKuCunNum(Class.Tool.MyConvertDecimal(r["num"].ToString()), r["ItemBh"].ToString()))
-                    return false;
-            return true;
+            return dt != null && rk.updateRuKuState(bh, "已审核", Common.UserName) && moveStock(dt, null, true);
         }
     }
 }

@@ -36,18 +36,8 @@ namespace QuateVex.ShenHe
 
         protected override bool approve(string bh)
         {
-            IKcChangeRec kc = new KcChangeAccDal();
-            IItem ii = new ItemAccDal();
             DataTable dt = zs.getZengSongRuKuDetailByZengSongRuKuBh(bh);
-            if (dt == null || !zs.updateZengSongRuKuState(bh, "已审核", Common.UserName))
-                return false;
-            foreach (DataRow r in dt.Rows)
-            {
-                DataTable item = ii.getItemByBm(r["bm"].ToString());
-                if (item == null || item.Rows.Count == 0 || !kc.upKuCunNum(Class.Tool.MyConvertDecimal(r["num"].ToString()), item.Rows[0]["bh"].ToString()))
-                    return false;
-            }
-            return true;
+            return dt != null && zs.updateZengSongRuKuState(bh, "已审核", Common.UserName) && moveStock(dt, "bm", true);
         }
     }
 }

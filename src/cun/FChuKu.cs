@@ -24,11 +24,11 @@ namespace QuateVex.cun
                 return false;
             IChuKu ck = new ChuKuAccDal();
             string bh = ck.getBh();
-            if (bh == "return_error" || !ck.addChuKuRec(bh, textType.Text, Common.UserName, dateC.Value, comboCk.SelectedValue.ToString(), DateTime.Now, "未审核", "", ""))
-                return failed();
+            if (bh == "return_error" || !ck.addChuKuRec(bh, textType.Text, Common.UserName, dateC.Value, comboCk.SelectedValue.ToString(), dateC.Value, "未审核", "", ""))
+                return refuse("保存失败!");
             foreach (DataRow r in lines.Rows)
                 if (!ck.addChuKuDetail(ck.getBhChuKuDetail(), bh, r["ItemBh"].ToString(), r["ItemName"].ToString(), r["CangWei"].ToString(), (decimal)r["price"], (decimal)r["num"], ""))
-                    return failed();
+                    return refuse("保存失败!");
             return true;
         }
 

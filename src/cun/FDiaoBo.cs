@@ -26,17 +26,14 @@ namespace QuateVex.cun
                 return false;
             string cck = comboOut.SelectedValue.ToString(), rck = comboIn.SelectedValue.ToString();
             if (cck == rck)
-            {
-                MessageBox.Show("调出仓库和调入仓库不能相同!", "提示");
-                return false;
-            }
+                return refuse("调出仓库和调入仓库不能相同!");
             IDiaoBo db = new DiaoBoAccDal();
             string bh = db.getNewBh();
             if (bh == "return_error" || !db.addDiaoBoRec(bh, dateZ.Value, Common.UserName, textYwy.Text, textSqr.Text, cck, rck, "未审核", "", ""))
-                return failed();
+                return refuse("保存失败!");
             foreach (DataRow r in lines.Rows)
                 if (!db.addDiaoBoDetail(db.getBhDiaoBoDetail(), bh, r["ItemBh"].ToString(), r["ItemName"].ToString(), "", r["unit"].ToString(), (decimal)r["price"], (decimal)r["num"], "", ""))
-                    return failed();
+                    return refuse("保存失败!");
             return true;
         }
 

@@ -28,10 +28,10 @@ namespace QuateVex.cun
             IRuKu rk = new RuKuAccDal();
             string bh = rk.getNewBh();
             if (bh == "return_error" || !rk.addRuKuRec(bh, textRes.Text, Common.UserName, dateZ.Value, comboCk.SelectedValue.ToString(), textYwy.Text, textYsdh.Text, textSqr.Text, "", "未审核", ""))
-                return failed();
+                return refuse("保存失败!");
             foreach (DataRow r in lines.Rows)
                 if (!rk.addRuKuDetail(rk.getNewBhRuKuDetail(), bh, r["ItemBh"].ToString(), r["ItemName"].ToString(), r["CangWei"].ToString(), (decimal)r["price"], (decimal)r["num"], ""))
-                    return failed();
+                    return refuse("保存失败!");
             return true;
         }
 

@@ -25,11 +25,5 @@ namespace QuateVex.cun
             foreach (DataGridViewColumn col in dataGridView1.Columns)
                 col.ReadOnly = col != c;
         }
-
-        protected bool failed()
-        {
-            MessageBox.Show("保存失败!", "提示");
-            return false;
-        }
     }
 }
