@@ -13,24 +13,19 @@ namespace System.Data.OleDb
 {
     public enum OleDbType
     {
-        Date,
-        Decimal,
-        Integer,
-        VarWChar
+        Date
     }
 
     public class OleDbParameter
     {
-        public string ParameterName;
-        public OleDbType? OleDbType;
+        internal string ParameterName;
+        internal OleDbType? OleDbType;
         public object Value { get; set; }
     }
 
     public class OleDbParameterCollection
     {
         internal readonly List<OleDbParameter> items = new List<OleDbParameter>();
-
-        public int Count { get { return items.Count; } }
 
         public OleDbParameter Add(string name, OleDbType type)
         {
@@ -50,36 +45,21 @@ namespace System.Data.OleDb
         {
             get { return items.Find(p => p.ParameterName == name); }
         }
-
-        public OleDbParameter this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        public void Clear()
-        {
-            items.Clear();
-        }
     }
 
-    public class OleDbConnection : IDisposable
+    public class OleDbConnection
     {
         internal SqliteConnection inner;
-        public string ConnectionString { get; set; }
+        private readonly string connectionString;
 
         public OleDbConnection(string connectionString)
         {
-            ConnectionString = connectionString;
-        }
-
-        public ConnectionState State
-        {
-            get { return inner == null ? ConnectionState.Closed : inner.State; }
+            this.connectionString = connectionString;
         }
 
         public void Open()
         {
-            string file = DataSource(ConnectionString);
+            string file = DataSource(connectionString);
             bool create = !File.Exists(file);
             inner = new SqliteConnection("Data Source=" + file + ";Version=3;");
             inner.Open();
@@ -98,11 +78,6 @@ namespace System.Data.OleDb
             inner = null;
         }
 
-        public void Dispose()
-        {
-            Close();
-        }
-
         private static string DataSource(string cs)
         {
             foreach (string part in cs.Split(';'))
@@ -115,16 +90,16 @@ namespace System.Data.OleDb
         }
     }
 
-    public class OleDbCommand : IDisposable
+    public class OleDbCommand
     {
+        internal readonly OleDbConnection connection;
         public string CommandText { get; set; }
-        public OleDbConnection Connection { get; set; }
         public OleDbParameterCollection Parameters { get; private set; }
 
         public OleDbCommand(string commandText, OleDbConnection connection)
         {
             CommandText = commandText;
-            Connection = connection;
+            this.connection = connection;
             Parameters = new OleDbParameterCollection();
         }
 
@@ -132,16 +107,6 @@ namespace System.Data.OleDb
         {
             using (SqliteCommand cmd = ToSqlite())
                 return cmd.ExecuteNonQuery();
-        }
-
-        public object ExecuteScalar()
-        {
-            using (SqliteCommand cmd = ToSqlite())
-                return cmd.ExecuteScalar();
-        }
-
-        public void Dispose()
-        {
         }
 
         private static readonly Regex top = new Regex(@"^\s*select\s+top\s+(\d+)\s+", RegexOptions.IgnoreCase);
@@ -169,10 +134,10 @@ namespace System.Data.OleDb
                 }
                 return t.Value;
             });
-            SqliteCommand cmd = new SqliteCommand(sql, Connection.inner);
-            for (int i = 0; i < n && i < Parameters.Count; i++)
+            SqliteCommand cmd = new SqliteCommand(sql, connection.inner);
+            for (int i = 0; i < n && i < Parameters.items.Count; i++)
             {
-                OleDbParameter p = Parameters[i];
+                OleDbParameter p = Parameters.items[i];
                 object v = p.Value ?? DBNull.Value;
                 if (p.OleDbType == OleDbType.Date && !(v is DBNull))
                     v = Convert.ToDateTime(v);
@@ -203,9 +168,9 @@ namespace System.Data.OleDb
 
         private int Run(Func<SqliteDataAdapter, int> fill)
         {
-            bool open = command.Connection.State == ConnectionState.Open;
+            bool open = command.connection.inner != null;
             if (!open)
-                command.Connection.Open();
+                command.connection.Open();
             try
             {
                 using (SqliteCommand cmd = command.ToSqlite())
@@ -215,7 +180,7 @@ namespace System.Data.OleDb
             finally
             {
                 if (!open)
-                    command.Connection.Close();
+                    command.connection.Close();
             }
         }
     }

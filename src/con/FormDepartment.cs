@@ -49,6 +49,8 @@ namespace con
             TreeNode[] found = treeView1.Nodes.Find(bh, true);
             if (found.Length > 0)
                 treeView1.SelectedNode = found[0];
+            else
+                textBox1.Text = textBox2.Text = textBox3.Text = "";
         }
 
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)

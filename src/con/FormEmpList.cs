@@ -27,6 +27,16 @@ namespace con
             return Bh == "" && V("pwd") == "" ? "密码不能为空!" : null;
         }
 
+        /// <summary>
+        /// The password field starts empty; for a saved employee a text typed there becomes the new password.
+        /// </summary>
+        protected override void OnRecord(DataRow row)
+        {
+            Controls.Find("pwd", true)[0].Text = "";
+            if (row == null)
+                Controls.Find("State", true)[0].Text = "正常";
+        }
+
         protected override bool Create()
         {
             string bh = iemp.getBh();
@@ -37,7 +47,8 @@ namespace con
         protected override bool Change(string bh)
         {
             return iemp.updateEmp(V("Name"), V("State"), "", D("BirthDay"), V("Sex"), V("XueLi"), V("JiGuan"), V("DepartBh"), V("Pos"), D("RuDate"),
-                "", "", V("CangKuBh"), V("Tel"), "", V("HomeTel"), V("Sfz"), V("Email"), V("Addr"), N("Salary"), V("Des"), bh);
+                "", "", V("CangKuBh"), V("Tel"), "", V("HomeTel"), V("Sfz"), V("Email"), V("Addr"), N("Salary"), V("Des"), bh)
+                && (V("pwd") == "" || iemp.updatePwd(V("pwd"), V("Name")));
         }
 
         protected override bool Delete(string bh)

@@ -77,6 +77,7 @@ namespace QuateVex.Tests
                 Click(f, "button4_Click");
                 Assert.Equal(new[] { "总部", "分部", "财务部" }, Names(idep.getDepartmentAll()));
                 Assert.Equal(2, t.Nodes.Count);
+                Assert.Equal("", Get<TextBox>(f, "textBox1").Text);
             }
         }
 
@@ -102,6 +103,12 @@ namespace QuateVex.Tests
                 Click(f, "button3_Click");
                 Assert.True(iemp.UserLogin("张三", "123"));
                 Assert.Equal(3000m, (decimal)iemp.getEmpByName("张").Rows[0]["Salary"]);
+                Set(f, "textBox1", "张");
+                Click(f, "button1_Click");
+                Assert.Equal("", f.Controls.Find("pwd", true)[0].Text);
+                Set(f, "pwd", "456");
+                Click(f, "button3_Click");
+                Assert.True(iemp.UserLogin("张三", "456"));
             }
         }
 
