@@ -256,14 +256,7 @@ namespace QuateVex.Class
             this.dataGridView1.Location = new Point(0, 34);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.Size = new Size(880, 260);
-            string[] cols = { "bm", "编码", "ItemName", "商品", "unit", "单位", "num", "数量", "price", "单价", "je", "金额" };
-            for (int i = 0; i < cols.Length; i += 2)
-            {
-                DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
-                c.Name = c.DataPropertyName = cols[i];
-                c.HeaderText = cols[i + 1];
-                this.dataGridView1.Columns.Add(c);
-            }
+            Tool.addColumns(this.dataGridView1, "bm", "编码", "ItemName", "商品", "unit", "单位", "num", "数量", "price", "单价", "je", "金额");
             this.labelTotal.Location = new Point(10, 304);
             this.labelTotal.Name = "labelTotal";
             this.labelTotal.Size = new Size(300, 14);

@@ -4,6 +4,7 @@ using QuateVex.inter;
 using QuateVex.AccessDal;
 using QuateVex.common;
 using QuateVex.q;
+using QuateVex.Class;
 
 namespace QuateVex.ShenHe
 {
@@ -14,8 +15,8 @@ namespace QuateVex.ShenHe
         public FormChuKuShenHe()
         {
             setup("审核（出库单）", "操作员");
-            addColumns(dataGridView1, FormChuKuQuery.Cols);
-            addColumns(dataGridView2, FormChuKuQuery.Lines);
+            Tool.addColumns(dataGridView1, FormChuKuQuery.Cols);
+            Tool.addColumns(dataGridView2, FormChuKuQuery.Lines);
         }
 
         protected override DataTable query(string criterion, DateTime start, DateTime end, string text)

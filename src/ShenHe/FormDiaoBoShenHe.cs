@@ -4,6 +4,7 @@ using QuateVex.inter;
 using QuateVex.AccessDal;
 using QuateVex.common;
 using QuateVex.q;
+using QuateVex.Class;
 
 namespace QuateVex.ShenHe
 {
@@ -14,8 +15,8 @@ namespace QuateVex.ShenHe
         public FormDiaoBoShenHe()
         {
             setup("审核（调拨单）", "申请人", "操作员", "业务员");
-            addColumns(dataGridView1, FormDiaoBoQuery.Cols);
-            addColumns(dataGridView2, FormDiaoBoQuery.Lines);
+            Tool.addColumns(dataGridView1, FormDiaoBoQuery.Cols);
+            Tool.addColumns(dataGridView2, FormDiaoBoQuery.Lines);
         }
 
         protected override DataTable query(string criterion, DateTime start, DateTime end, string text)

@@ -4,6 +4,7 @@ using QuateVex.inter;
 using QuateVex.AccessDal;
 using QuateVex.common;
 using QuateVex.q;
+using QuateVex.Class;
 
 namespace QuateVex.ShenHe
 {
@@ -14,8 +15,8 @@ namespace QuateVex.ShenHe
         public FormRuKuShenHe()
         {
             setup("审核（入库单）", "申请人", "操作员", "业务员");
-            addColumns(dataGridView1, FormRuKuQuery.Cols);
-            addColumns(dataGridView2, FormRuKuQuery.Lines);
+            Tool.addColumns(dataGridView1, FormRuKuQuery.Cols);
+            Tool.addColumns(dataGridView2, FormRuKuQuery.Lines);
         }
 
         protected override DataTable query(string criterion, DateTime start, DateTime end, string text)

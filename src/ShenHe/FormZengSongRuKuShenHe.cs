@@ -4,6 +4,7 @@ using QuateVex.inter;
 using QuateVex.AccessDal;
 using QuateVex.common;
 using QuateVex.q;
+using QuateVex.Class;
 
 namespace QuateVex.ShenHe
 {
@@ -14,8 +15,8 @@ namespace QuateVex.ShenHe
         public FormZengSongRuKuShenHe()
         {
             setup("审核（赠送入库单）", "供应商", "操作员", "经手人");
-            addColumns(dataGridView1, FormZengSongRuKuQuery.Cols);
-            addColumns(dataGridView2, FormZengSongRuKuQuery.Lines);
+            Tool.addColumns(dataGridView1, FormZengSongRuKuQuery.Cols);
+            Tool.addColumns(dataGridView2, FormZengSongRuKuQuery.Lines);
         }
 
         protected override DataTable query(string criterion, DateTime start, DateTime end, string text)

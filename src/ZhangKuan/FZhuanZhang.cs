@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using QuateVex.inter;
 using QuateVex.AccessDal;
 using QuateVex.common;
+using QuateVex.Class;
 
 namespace QuateVex.ZhangKuan
 {
@@ -63,7 +64,7 @@ namespace QuateVex.ZhangKuan
             this.textZp = addText("支票号：", null);
             this.textPz = addText("凭证号：", null);
             this.textDes = addText("备注：", null);
-            addColumns(dataGridView1, "fbank", "转出银行", "facc", "转出账号", "sbank", "转入银行", "sacc", "转入账号", "je", "金额", "dtype", "转账类型",
+            Tool.addColumns(dataGridView1, "fbank", "转出银行", "facc", "转出账号", "sbank", "转入银行", "sacc", "转入账号", "je", "金额", "dtype", "转账类型",
                 "jstype", "结算方式", "zdate", "日期", "oper", "操作员", "state", "状态", "shr", "审核人", "des", "备注");
             filter(true, "转入账号：");
             this.button4.Enabled = true;

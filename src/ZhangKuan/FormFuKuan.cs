@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using QuateVex.inter;
 using QuateVex.AccessDal;
 using QuateVex.common;
+using QuateVex.Class;
 
 namespace QuateVex.ZhangKuan
 {
@@ -78,7 +79,7 @@ namespace QuateVex.ZhangKuan
             this.dataGridView2 = addGrid(lines, "dtype", "单据类型", "dbh", "单据号", "ddate", "单据日期", "DjJe", "单据金额", "yf", "应付",
                 "sf", "实付", "mf", "免付", "des", "备注");
             this.dataGridView2.Name = "dataGridView2";
-            addColumns(dataGridView1, "danwei", "单位", "yf", "应付金额", "yc", "实付金额", "mf", "免付金额", "bank", "银行", "acc", "账号",
+            Tool.addColumns(dataGridView1, "danwei", "单位", "yf", "应付金额", "yc", "实付金额", "mf", "免付金额", "bank", "银行", "acc", "账号",
                 "JsType", "结算方式", "zdate", "日期", "oper", "操作员", "state", "状态", "shr", "审核人", "des", "备注");
             filter(true, null);
             this.button4.Enabled = true;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using QuateVex.inter;
 using QuateVex.AccessDal;
 using QuateVex.common;
+using QuateVex.Class;
 
 namespace QuateVex.ZhangKuan
 {
@@ -94,7 +95,7 @@ namespace QuateVex.ZhangKuan
             this.dataGridView2.AllowUserToAddRows = false;
             for (int i = 0; i < 4; i++)
                 this.dataGridView2.Columns[i].ReadOnly = true;
-            addColumns(dataGridView1, "danwei", "客户", "je", "收款金额", "mf", "免收金额", "jbr", "经办人", "bank", "银行", "acc", "账号",
+            Tool.addColumns(dataGridView1, "danwei", "客户", "je", "收款金额", "mf", "免收金额", "jbr", "经办人", "bank", "银行", "acc", "账号",
                 "JsType", "结算方式", "zdate", "日期", "oper", "操作员", "state", "状态", "shr", "审核人", "des", "备注");
             filter(true, null);
             this.button4.Enabled = true;

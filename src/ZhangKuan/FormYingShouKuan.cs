@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using QuateVex.inter;
 using QuateVex.AccessDal;
 using QuateVex.common;
+using QuateVex.Class;
 
 namespace QuateVex.ZhangKuan
 {
@@ -53,7 +54,7 @@ namespace QuateVex.ZhangKuan
             this.dateQx = addDate("收款期限：", null);
             this.textDh = addText("原始单号：", null);
             this.textDes = addText("备注：", null);
-            addColumns(dataGridView1, "CusBh", "客户编号", "ys", "应收金额", "bys", "本期应收", "qx", "收款期限", "bank", "银行", "acc", "账号",
+            Tool.addColumns(dataGridView1, "CusBh", "客户编号", "ys", "应收金额", "bys", "本期应收", "qx", "收款期限", "bank", "银行", "acc", "账号",
                 "ysdh", "原始单号", "zdate", "日期", "oper", "操作员", "des", "备注");
             filter(false, "客户：");
             this.button5.Enabled = true;

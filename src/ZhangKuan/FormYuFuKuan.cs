@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using QuateVex.inter;
 using QuateVex.AccessDal;
 using QuateVex.common;
+using QuateVex.Class;
 
 namespace QuateVex.ZhangKuan
 {
@@ -50,7 +51,7 @@ namespace QuateVex.ZhangKuan
             this.textJe = addText("预付金额：", "byf");
             addBill();
             this.textDes = addText("备注：", "des");
-            addColumns(dataGridView1, "danwei", "单位", "bank", "银行", "acc", "账号", "byf", "预付金额", "FpType", "发票类型", "FpHao", "发票号",
+            Tool.addColumns(dataGridView1, "danwei", "单位", "bank", "银行", "acc", "账号", "byf", "预付金额", "FpType", "发票类型", "FpHao", "发票号",
                 "JsType", "结算方式", "zdate", "日期", "oper", "操作员", "state", "状态", "shr", "审核人", "des", "备注");
             this.canChange = true;
             this.button4.Enabled = true;

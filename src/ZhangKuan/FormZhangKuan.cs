@@ -6,12 +6,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuateVex.inter;
 using QuateVex.AccessDal;
+using QuateVex.Class;
 
 namespace QuateVex.ZhangKuan
 {
     // Account screen layout: date/unit filter, 查询 新增 保存 审核(button4) 删除(button5), the list, entry fields.
     // Subclasses add fields (addText/addDate/addPicker/addAccount/addBill/addGrid, 4 a row), list columns
-    // (addColumns), override query/save/approve/delete and enable button4/button5 where their class can.
+    // (Tool.addColumns), override query/save/approve/delete and enable button4/button5 where their class can.
     // canChange: a clicked row fills the fields (by column) and 保存 rewrites it (bh, current).
     public class FormZhangKuan : Form
     {
@@ -124,7 +125,7 @@ namespace QuateVex.ZhangKuan
             g.Size = new Size(900, 160);
             for (int i = 0; i < pairs.Length; i += 2)
                 lines.Columns.Add(pairs[i]);
-            addColumns(g, pairs);
+            Tool.addColumns(g, pairs);
             g.DataSource = lines;
             Controls.Add(g);
             cell += 24;
@@ -141,18 +142,6 @@ namespace QuateVex.ZhangKuan
                     if (!number(rows[i][cols[j]].ToString(), "明细金额", out v[i, j], true))
                         return null;
             return v;
-        }
-
-        protected static void addColumns(DataGridView grid, params string[] pairs)
-        {
-            for (int i = 0; i + 1 < pairs.Length; i += 2)
-            {
-                DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
-                c.Name = pairs[i];
-                c.DataPropertyName = pairs[i];
-                c.HeaderText = pairs[i + 1];
-                grid.Columns.Add(c);
-            }
         }
 
         // Bank or Acc of the account chosen in c; "" when none is.

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using QuateVex.inter;
+using QuateVex.Class;
 using QuateVex.AccessDal;
 using QuateVex.common;
 
@@ -95,17 +96,6 @@ namespace QuateVex.cun
             dataGridView1_SelectionChanged(null, null);
         }
 
-        private static void columns(DataGridView grid, params string[] pairs)
-        {
-            for (int i = 0; i < pairs.Length; i += 2)
-            {
-                DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
-                c.Name = c.DataPropertyName = pairs[i];
-                c.HeaderText = pairs[i + 1];
-                grid.Columns.Add(c);
-            }
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -139,7 +129,7 @@ namespace QuateVex.cun
             this.button1.Text = "查找";
             this.button1.Click += new EventHandler(this.button1_Click);
             this.dataGridView1.AutoGenerateColumns = false;
-            columns(this.dataGridView1, "Bm", "编码", "Name", "商品", "Unit", "单位");
+            Tool.addColumns(this.dataGridView1, "Bm", "编码", "Name", "商品", "Unit", "单位");
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.Location = new Point(12, 40);
             this.dataGridView1.ReadOnly = true;
@@ -150,7 +140,7 @@ namespace QuateVex.cun
             this.label2.Location = new Point(12, 190);
             this.label2.Text = "当前库存：";
             this.dataGridView2.AutoGenerateColumns = false;
-            columns(this.dataGridView2, "Num", "数量", "Price", "售价", "Price2", "成本价", "KcTop", "库存上限", "KcBottom", "库存下限", "KuWei", "库位");
+            Tool.addColumns(this.dataGridView2, "Num", "数量", "Price", "售价", "Price2", "成本价", "KcTop", "库存上限", "KcBottom", "库存下限", "KuWei", "库位");
             this.dataGridView2.AllowUserToAddRows = false;
             this.dataGridView2.Location = new Point(12, 208);
             this.dataGridView2.ReadOnly = true;

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using QuateVex.inter;
 using QuateVex.AccessDal;
+using QuateVex.Class;
 
 namespace QuateVex.q
 {
@@ -34,9 +35,9 @@ namespace QuateVex.q
 
         internal static void columns(DataGridView records, DataGridView details)
         {
-            addColumns(records, "zdate", "日期", "sup", "供应商", "oper", "操作员", "ywy", "业务员", "js", "结算方式", "hy", "货运方式", "fp", "发票类型",
+            Tool.addColumns(records, "zdate", "日期", "sup", "供应商", "oper", "操作员", "ywy", "业务员", "js", "结算方式", "hy", "货运方式", "fp", "发票类型",
                 "yj", "交货日期", "dje", "金额", "addr", "交货地址", "des", "备注");
-            addColumns(details, "ItemName", "商品", "unit", "单位", "num", "数量", "price", "单价", "je", "金额", "des", "备注");
+            Tool.addColumns(details, "ItemName", "商品", "unit", "单位", "num", "数量", "price", "单价", "je", "金额", "des", "备注");
         }
 
         protected override DataTable query(string criterion, DateTime start, DateTime end, string text)

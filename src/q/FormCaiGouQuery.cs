@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using QuateVex.inter;
 using QuateVex.AccessDal;
+using QuateVex.Class;
 
 namespace QuateVex.q
 {
@@ -33,9 +34,9 @@ namespace QuateVex.q
         private void InitializeComponent()
         {
             setup("查询（采购单）", "供应商", "操作员", "业务员");
-            addColumns(dataGridView1, "zdate", "日期", "sup", "供应商", "ck", "仓库", "oper", "操作员", "ywy", "业务员", "ckje", "参考金额", "yhje", "优惠金额",
+            Tool.addColumns(dataGridView1, "zdate", "日期", "sup", "供应商", "ck", "仓库", "oper", "操作员", "ywy", "业务员", "ckje", "参考金额", "yhje", "优惠金额",
                 "yfje", "应付金额", "sfje", "实付金额", "yf", "运费", "dhbh", "订货单号", "shr", "审核人", "des", "备注");
-            addColumns(dataGridView2, "ItemName", "商品", "unit", "单位", "num", "数量", "price", "单价", "je", "金额", "des", "备注");
+            Tool.addColumns(dataGridView2, "ItemName", "商品", "unit", "单位", "num", "数量", "price", "单价", "je", "金额", "des", "备注");
             this.Name = "FormCaiGouQuery";
         }
     }

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using QuateVex.inter;
 using QuateVex.AccessDal;
+using QuateVex.Class;
 
 namespace QuateVex.q
 {
@@ -29,9 +30,9 @@ namespace QuateVex.q
 
         internal static void columns(DataGridView records, DataGridView details)
         {
-            addColumns(records, "zdate", "日期", "sup", "供应商", "ck", "仓库", "rkbh", "采购单号", "oper", "操作员", "ywy", "业务员", "jstype", "结算方式",
+            Tool.addColumns(records, "zdate", "日期", "sup", "供应商", "ck", "仓库", "rkbh", "采购单号", "oper", "操作员", "ywy", "业务员", "jstype", "结算方式",
                 "fptype", "发票类型", "fphao", "发票号", "hytype", "货运方式", "des", "备注");
-            addColumns(details, "bm", "编码", "name", "商品", "num", "数量", "price", "单价", "je", "金额", "des", "备注");
+            Tool.addColumns(details, "bm", "编码", "name", "商品", "num", "数量", "price", "单价", "je", "金额", "des", "备注");
         }
 
         protected override DataTable query(string criterion, DateTime start, DateTime end, string text)

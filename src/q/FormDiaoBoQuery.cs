@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using QuateVex.inter;
 using QuateVex.AccessDal;
+using QuateVex.Class;
 
 namespace QuateVex.q
 {
@@ -14,8 +15,8 @@ namespace QuateVex.q
         public FormDiaoBoQuery()
         {
             setup("查询（调拨单）", "申请人", "操作员", "业务员");
-            addColumns(dataGridView1, Cols);
-            addColumns(dataGridView2, Lines);
+            Tool.addColumns(dataGridView1, Cols);
+            Tool.addColumns(dataGridView2, Lines);
         }
 
         protected override DataTable query(string criterion, DateTime start, DateTime end, string text)

@@ -2,12 +2,12 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using QuateVex.Class;
 
 namespace QuateVex.q
 {
-    // Document query layout. Protected API for subclasses (call setup/addColumns in the constructor):
+    // Document query layout. Protected API for subclasses (call setup and Tool.addColumns in the constructor):
     //   setup(title, params criteria)   title and criterion list (none: the list and text box hide)
-    //   addColumns(grid, "prop","头", ...)  text columns by DataPropertyName/HeaderText pairs
     //   virtual DataTable query(criterion, start, end, text)   start/end are whole days
     //   virtual DataTable detail(bh)   lines of a record; dataGridView1's first column is hidden "bh"
     //   controls: dateTimePicker1/2, comboBox1, textBox1, button1 (查询), dataGridView1, dataGridView2
@@ -37,18 +37,6 @@ namespace QuateVex.q
             if (criteria.Length > 0)
                 comboBox1.Text = criteria[0];
             comboBox1.Visible = textBox1.Visible = criteria.Length > 0;
-        }
-
-        protected static void addColumns(DataGridView grid, params string[] pairs)
-        {
-            for (int i = 0; i + 1 < pairs.Length; i += 2)
-            {
-                DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
-                c.Name = pairs[i];
-                c.DataPropertyName = pairs[i];
-                c.HeaderText = pairs[i + 1];
-                grid.Columns.Add(c);
-            }
         }
 
         protected virtual DataTable query(string criterion, DateTime start, DateTime end, string text)

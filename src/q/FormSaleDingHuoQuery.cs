@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using QuateVex.inter;
 using QuateVex.AccessDal;
+using QuateVex.Class;
 
 namespace QuateVex.q
 {
@@ -32,9 +33,9 @@ namespace QuateVex.q
 
         internal static void columns(DataGridView list, DataGridView detail)
         {
-            addColumns(list, "cus", "客户", "oper", "操作员", "ywy", "业务员", "zdate", "日期", "js", "结算方式", "fp", "发票类型", "hy", "货运方式", "ht", "合同号",
+            Tool.addColumns(list, "cus", "客户", "oper", "操作员", "ywy", "业务员", "zdate", "日期", "js", "结算方式", "fp", "发票类型", "hy", "货运方式", "ht", "合同号",
                 "xq", "需求日期", "yj", "预交日期", "yxq", "有效期", "dje", "定金", "addr", "地址", "des", "备注");
-            addColumns(detail, "ItemName", "商品", "unit", "单位", "num", "数量", "price", "单价", "je", "金额", "dc", "折扣", "shv", "税率", "she", "税额");
+            Tool.addColumns(detail, "ItemName", "商品", "unit", "单位", "num", "数量", "price", "单价", "je", "金额", "dc", "折扣", "shv", "税率", "she", "税额");
         }
 
         protected override DataTable query(string criterion, DateTime start, DateTime end, string text)

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using QuateVex.inter;
 using QuateVex.AccessDal;
+using QuateVex.Class;
 
 namespace QuateVex.q
 {
@@ -32,9 +33,9 @@ namespace QuateVex.q
 
         internal static void columns(DataGridView list, DataGridView detail)
         {
-            addColumns(list, "cus", "客户", "oper", "操作员", "ywy", "业务员", "zdate", "日期", "jsType", "结算方式", "jsKaBh", "会员卡号", "ckje", "参考金额",
+            Tool.addColumns(list, "cus", "客户", "oper", "操作员", "ywy", "业务员", "zdate", "日期", "jsType", "结算方式", "jsKaBh", "会员卡号", "ckje", "参考金额",
                 "yhje", "优惠金额", "ysje", "应收金额", "ssje", "实收金额", "fph", "发票号", "shr", "审核人", "des", "备注");
-            addColumns(detail, "ItemBm", "编码", "ItemName", "商品", "unit", "单位", "num", "数量", "price", "单价", "je", "金额");
+            Tool.addColumns(detail, "ItemBm", "编码", "ItemName", "商品", "unit", "单位", "num", "数量", "price", "单价", "je", "金额");
         }
 
         protected override DataTable query(string criterion, DateTime start, DateTime end, string text)

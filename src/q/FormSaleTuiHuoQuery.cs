@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using QuateVex.inter;
 using QuateVex.AccessDal;
+using QuateVex.Class;
 
 namespace QuateVex.q
 {
@@ -32,9 +33,9 @@ namespace QuateVex.q
 
         internal static void columns(DataGridView list, DataGridView detail)
         {
-            addColumns(list, "cus", "客户", "oper", "操作员", "ywy", "业务员", "zdate", "日期", "SaleRecBh", "销售单号", "JsType", "结算方式", "HyType", "货运方式",
+            Tool.addColumns(list, "cus", "客户", "oper", "操作员", "ywy", "业务员", "zdate", "日期", "SaleRecBh", "销售单号", "JsType", "结算方式", "HyType", "货运方式",
                 "FpType", "发票类型", "FpHao", "发票号", "addr", "地址", "des", "备注");
-            addColumns(detail, "ItemBm", "编码", "name", "商品", "unit", "单位", "num", "数量", "price", "单价");
+            Tool.addColumns(detail, "ItemBm", "编码", "name", "商品", "unit", "单位", "num", "数量", "price", "单价");
         }
 
         protected override DataTable query(string criterion, DateTime start, DateTime end, string text)

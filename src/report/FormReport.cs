@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using QuateVex.inter;
+using QuateVex.Class;
 using QuateVex.AccessDal;
 
 namespace QuateVex.report
@@ -44,13 +45,7 @@ namespace QuateVex.report
                 comboBox1.Items.AddRange(criteria);
                 comboBox1.SelectedIndex = 0;
             }
-            for (int i = 0; i < cols.Length; i += 2)
-            {
-                DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
-                c.Name = c.DataPropertyName = cols[i];
-                c.HeaderText = cols[i + 1];
-                dataGridView1.Columns.Add(c);
-            }
+            Tool.addColumns(dataGridView1, cols);
         }
 
         protected virtual DataTable query()

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using QuateVex.AccessDal;
+using QuateVex.Class;
 using QuateVex.inter;
 
 namespace QuateVex.vip
@@ -48,14 +49,7 @@ namespace QuateVex.vip
             g.ReadOnly = true;
             g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            for (int i = 0; i < cols.Length; i += 2)
-            {
-                DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
-                c.Name = c.DataPropertyName = cols[i];
-                c.HeaderText = cols[i + 1];
-                c.Visible = cols[i + 1] != "";
-                g.Columns.Add(c);
-            }
+            Tool.addColumns(g, cols);
         }
 
         public static void Fill(ComboBox cb, params string[] items)
