@@ -24,7 +24,7 @@ namespace QuateVex.AccessDal
 
         public DataTable getCkByName(string name)
         {
-            return dal.getDataTable("select * from CangKu where name like '%'+@name+'%' order by id", name);
+            return dal.getDataTable(CommonCangKu.sql_getCkByName, name);
         }
 
         public DataTable getCkByAddr(string addr)

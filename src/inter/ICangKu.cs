@@ -10,7 +10,7 @@ namespace QuateVex.inter
         string getBh();
         bool addCk(string bh, string name, string addr, string fzr, string tel, string fax, string des);
         /// <summary>
-        /// Every warehouse whose name contains the text; "" lists all (columns bh, name, ...).
+        /// At most ten warehouses whose name contains the text; "" lists the first ten.
         /// </summary>
         DataTable getCkByName(string name);
         DataTable getCkByAddr(string addr);
