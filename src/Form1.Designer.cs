@@ -39,6 +39,7 @@ namespace QuateVex
             this.销售退货单ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.销售管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.入库单ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.赠送入库单ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.出库单ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.调拨单ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.库存信息ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -313,6 +314,7 @@ namespace QuateVex
             // 
             this.销售管理ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.入库单ToolStripMenuItem,
+            this.赠送入库单ToolStripMenuItem,
             this.出库单ToolStripMenuItem,
             this.调拨单ToolStripMenuItem1,
             this.库存信息ToolStripMenuItem,
@@ -328,6 +330,13 @@ namespace QuateVex
             this.入库单ToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
             this.入库单ToolStripMenuItem.Text = "入库单";
             this.入库单ToolStripMenuItem.Click += new System.EventHandler(this.销售单ToolStripMenuItem_Click);
+            // 
+            // 赠送入库单ToolStripMenuItem
+            // 
+            this.赠送入库单ToolStripMenuItem.Name = "赠送入库单ToolStripMenuItem";
+            this.赠送入库单ToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
+            this.赠送入库单ToolStripMenuItem.Text = "赠送入库单";
+            this.赠送入库单ToolStripMenuItem.Click += new System.EventHandler(this.赠送入库单ToolStripMenuItem_Click);
             // 
             // 出库单ToolStripMenuItem
             // 
@@ -1013,6 +1022,7 @@ namespace QuateVex
         private System.Windows.Forms.ToolStripMenuItem 采购单ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 销售管理ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 入库单ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 赠送入库单ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 报表中心ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 个人中心ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 修改密码ToolStripMenuItem;

@@ -181,7 +181,8 @@ namespace QuateVex
         #region 赠送入库单
         private void 赠送入库单ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            FZengSongRuKu frm = new FZengSongRuKu();
+            frm.ShowDialog();
         }
         #endregion
 
@@ -506,7 +507,8 @@ namespace QuateVex
          #region 库存信息
         private void 库存信息ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            
+            QuateVex.report.FormKuCun frm = new report.FormKuCun();
+            frm.ShowDialog();
         }
         #endregion
 

@@ -128,13 +128,22 @@ namespace QuateVex.Tests
         }
 
         [Fact]
-        public void ZengSongRuKuApprovedRaisesStockByCode()
+        public void ZengSongRuKuSavedOnScreenIsApprovedAndRaisesStockByCode()
         {
-            IZengSongRuKuRec zs = new ZengSongRuKuAccDal();
-            zs.addZengSongRuKuRec(zs.getNewBh(), "", "CangKu-1", "", "", System.DateTime.Now, "未审核", "admin", "", "");
-            zs.addZengSongRuKuDetail(zs.getNewBhZengSongRuKuDetail(), "ZengSongRuKuRec-1", "JY01", "", "机油", "桶", 5, 0, "", "");
+            new ItemAccDal().createItem("Item-2", "", "LX01", "", "滤芯", "", "个", 30, 20, 0, 0, 0, 0, "", 0, "", "", "", "");
+            using (var f = new cun.FZengSongRuKu())
+            {
+                f.Show();
+                Get<TextBox>(f, "textItem").Text = "滤芯";
+                Click(f, "buttonFind_Click");
+                Get<TextBox>(f, "textNum").Text = "2";
+                Click(f, "buttonAdd_Click");
+                using (var d = Entry(f, "5"))
+                    Assert.Equal(new[] { "保存成功!" }, d.Texts);
+            }
             Approve(new ShenHe.FormZengSongRuKuShenHe());
             Assert.Equal(5m, Num());
+            Assert.Equal(2m, kc.getKuCunByItemBh("Item-2").Rows[0]["Num"]);
             Assert.Equal(1, new ZengSongRuKuAccDal().getZengSongRuKuRecByDateOper(System.DateTime.Today, System.DateTime.Now, "admin").Rows.Count);
         }
     }
