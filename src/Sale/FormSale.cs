@@ -31,9 +31,12 @@ namespace QuateVex.Sale
             if (comboJs.Text == "会员卡")
             {
                 DataTable dt = ka.getKaByKNo2(kno);
-                if (dt == null || dt.Rows.Count == 0)
+                if (dt != null)
+                    foreach (DataRow r in dt.Rows)
+                        if (r["kno"].ToString() == kno)
+                            card = r;
+                if (card == null)
                     return refuse("会员卡不存在!");
-                card = dt.Rows[0];
                 before = Tool.MyConvertDecimal(card["je"].ToString());
                 if (card["kstate"].ToString() != "正常")
                     return refuse("会员卡状态不正常!");

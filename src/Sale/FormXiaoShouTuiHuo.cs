@@ -21,7 +21,8 @@ namespace QuateVex.Sale
         private void comboCus_SelectedValueChanged(object sender, EventArgs e)
         {
             ISaleRec sr = new SaleRecAccDal();
-            comboSale.DataSource = comboCus.SelectedValue == null ? null : sr.getSaleRecByCusBh(comboCus.SelectedValue.ToString());
+            comboSale.DataSource = comboCus.SelectedValue == null ? null : sr.getSaleRecByCusBhAndDate(comboCus.SelectedValue.ToString(), new DateTime(1900, 1, 1), DateTime.MaxValue.Date);
+            comboSale.DisplayMember = comboSale.ValueMember = "bh";
         }
 
         protected override bool save()

@@ -29,10 +29,17 @@ namespace QuateVex.ZhangKuan
 
         protected override bool? save()
         {
-            DataRow[] rows = lines.Select();
+            dataGridView2.EndEdit();
+            BindingContext[lines].EndCurrentEdit();
+            DataRow[] rows = lines.Select("dbh <> ''");
             decimal[,] v = numbers(rows, "DjJe", "yf", "sf", "mf");
             if (!need(comboDw.Text, "单位") || v == null)
                 return null;
+            if (rows.Length == 0)
+            {
+                MessageBox.Show("请填写付款明细的单据号！", "提示");
+                return null;
+            }
             decimal yf = 0, sf = 0, mf = 0;
             for (int i = 0; i < rows.Length; i++)
             {
@@ -67,6 +74,15 @@ namespace QuateVex.ZhangKuan
         protected override void clear()
         {
             lines.Clear();
+            lines.Rows.Add();
+            dataGridView2.Focus();
+        }
+
+        // Under Mono the grid's own new row loses what is typed into it, so the lines keep an empty row at their end.
+        private void dataGridView2_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex == lines.Rows.Count - 1)
+                lines.Rows.Add();
         }
 
         private void InitializeComponent()
@@ -79,6 +95,9 @@ namespace QuateVex.ZhangKuan
             this.dataGridView2 = addGrid(lines, "dtype", "单据类型", "dbh", "单据号", "ddate", "单据日期", "DjJe", "单据金额", "yf", "应付",
                 "sf", "实付", "mf", "免付", "des", "备注");
             this.dataGridView2.Name = "dataGridView2";
+            this.dataGridView2.AllowUserToAddRows = false;
+            this.dataGridView2.CellEndEdit += new DataGridViewCellEventHandler(this.dataGridView2_CellEndEdit);
+            lines.Rows.Add();
             Tool.addColumns(dataGridView1, "danwei", "单位", "yf", "应付金额", "yc", "实付金额", "mf", "免付金额", "bank", "银行", "acc", "账号",
                 "JsType", "结算方式", "zdate", "日期", "oper", "操作员", "state", "状态", "shr", "审核人", "des", "备注");
             filter(true, null);

@@ -72,6 +72,7 @@ namespace QuateVex.ZhangKuan
 
         protected override void clear()
         {
+            dateFrom.Value = DateTime.Today.AddMonths(-1);
             lines.Clear();
         }
 

@@ -245,8 +245,8 @@ namespace QuateVex.ZhangKuan
             MessageBox.Show(ok == true ? "保存成功！" : "保存失败！", "提示");
             if (ok == true)
             {
-                button2_Click(null, null);
                 button1_Click(null, null);
+                button2_Click(null, null);
             }
         }
 

@@ -17,6 +17,6 @@ namespace QuateVex.common
         /// </summary>
         public const string sql_getNewBh = @"select top 1 bh from YingShouKuan order by id desc";
 
-        public const string sql_getYingShouKuanByCusBh = @"select top 10 * from YingShouKuan where CusBh like '%'+@CusBh+'%'";
+        public const string sql_getYingShouKuanByCusBh = @"select top 10 * from YingShouKuan where CusBh=@CusBh";
     }
 }

@@ -145,7 +145,17 @@ namespace con
                 if (p != null)
                     p.Value = v is DateTime ? (DateTime)v : DateTime.Now;
                 else if (c != null && c.DataSource != null)
-                    c.SelectedValue = v == null ? "" : v.ToString();
+                {
+                    c.SelectedIndex = -1;
+                    if (v != null && v.ToString() != "")
+                        c.SelectedValue = v.ToString();
+                }
+                else if (c != null)
+                {
+                    c.SelectedIndex = c.Items.IndexOf(v == null ? "" : v.ToString());
+                    if (c.SelectedIndex < 0)
+                        c.Text = v == null ? "" : v.ToString();
+                }
                 else
                     f.Value.Text = v == null ? "" : v.ToString();
             }

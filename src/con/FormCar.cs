@@ -22,10 +22,12 @@ namespace con
             if (V("Pz") == "")
                 return "车牌号不能为空!";
             DataTable dt = ic.getCustomerByName(V("CusName"));
-            if (V("CusName") == "" || dt == null || dt.Rows.Count == 0)
-                return "请输入客户档案中的车主名称!";
-            cus = dt.Rows[0];
-            return null;
+            cus = null;
+            if (V("CusName") != "" && dt != null)
+                foreach (DataRow r in dt.Rows)
+                    if (cus == null && (r["Name"].ToString() == V("CusName") || dt.Rows.Count == 1))
+                        cus = r;
+            return cus == null ? "请输入客户档案中的车主名称!" : null;
         }
 
         protected override DataTable Find(string criterion, string text)

@@ -44,6 +44,7 @@ namespace con
         {
             string bh = treeView1.SelectedNode == null ? "" : treeView1.SelectedNode.Name;
             treeView1.Nodes.Clear();
+            treeView1.SelectedNode = null;
             LoadNodes(treeView1.Nodes, idep.getRoot());
             treeView1.ExpandAll();
             TreeNode[] found = treeView1.Nodes.Find(bh, true);

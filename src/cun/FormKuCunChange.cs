@@ -79,13 +79,15 @@ namespace QuateVex.cun
                 return;
             }
             IKcChangeRec ikc = new KcChangeAccDal();
+            IItem ii = new ItemAccDal();
             string bh = ikc.getNewBhKcChangeRec();
             Func<string, decimal> old = c => Class.Tool.MyConvertDecimal(kc[c].ToString());
             bool ok = bh != "return_error"
                 && ikc.addKcChangeRec(bh, DateTime.Now, kc["CkBh"].ToString(), kc["KuWei"].ToString(), item["bh"].ToString(), item["Bm"].ToString(), "", item["Name"].ToString(), item["Des"].ToString(),
                     old("Price"), v[1], old("Price2"), v[2], old("Num"), v[0], old("KcTop"), v[3], old("KcBottom"), v[4], textBox7.Text, Common.UserName, "已审核", Common.UserName, "")
                 && ikc.updateKuCun(kc["ItemBh"].ToString(), kc["ItemBm"].ToString(), v[0], v[1], v[2], v[3], v[4], old("Kcbj"), kc["CkBh"].ToString(), kc["KuWei"].ToString(),
-                    kc["State"].ToString(), kc["shr"].ToString(), kc["Des"].ToString(), kc["bh"].ToString());
+                    kc["State"].ToString(), kc["shr"].ToString(), kc["Des"].ToString(), kc["bh"].ToString())
+                && ii.updateItemByBh2(v[1], v[2], item["bh"].ToString());
             if (!ok)
             {
                 MessageBox.Show("保存失败!", "提示");

@@ -124,14 +124,20 @@ namespace QuateVex.Tests
             DataTable lines = List(f, "dataGridView2");
             lines.Rows.Add("采购单", "CaiGouRec-1", "2024-05-01", "100", "100", "90", "10", "");
             lines.Rows.Add("采购单", "CaiGouRec-2", "2024-05-02", "60", "60", "60", "", "");
+            lines.Rows.Add();
             using (var d = new Dialogs())
+            {
                 Save(f, "comboDw", "甲供应商");
+                Save(f, "comboDw", "甲供应商");
+                Assert.Equal(new[] { "保存成功！", "请填写付款明细的单据号！" }, d.Texts);
+            }
             var q = Open<FormFuKuanQuery>();
             Set(q, "textBox1", "甲");
             Click(q, "button1_Click");
             Pick(q, 0);
             DataTable shown = List(q, "dataGridView2");
             Assert.Equal(new[] { "CaiGouRec-1", "CaiGouRec-2" }, new[] { shown.Rows[0]["dbh"], shown.Rows[1]["dbh"] });
+            Assert.Equal(2, shown.Rows.Count);
             Assert.Equal(150m, Convert.ToDecimal(List(q).Rows[0]["yc"]));
             Pick(f, 0);
             using (var d = new Dialogs(DialogResult.Yes))
@@ -149,6 +155,7 @@ namespace QuateVex.Tests
                 Save(f, "comboSup", "甲供应商", "textYf", "200");
                 Save(f, "comboSup", "甲供应商", "textYf", "300", "textByf", "100");
             }
+            Assert.Equal(2, List(f).Rows.Count);
             Set(f, "textBox1", "甲供应商");
             Click(f, "button1_Click");
             Assert.Equal(2, List(f).Rows.Count);
@@ -157,11 +164,13 @@ namespace QuateVex.Tests
         [Fact]
         public void ReceivableIsFoundByItsCustomerAndDeleted()
         {
+            db.execute("insert into Customer(bh,Name) values('Customer-10','丁客户')");
             var f = Open<FormYingShouKuan>();
             using (var d = new Dialogs())
             {
                 Save(f, "comboCus", "乙客户", "textYs", "200");
                 Save(f, "comboCus", "丙客户", "textYs", "70");
+                Save(f, "comboCus", "丁客户", "textYs", "90");
             }
             IYingShouKuan dal = new YingShouKuanAccDal();
             Assert.Equal(200m, Convert.ToDecimal(dal.getYingShouKuanByCusBh("Customer-1").Rows[0]["ys"]));
@@ -173,6 +182,7 @@ namespace QuateVex.Tests
                 Click(f, "button5_Click");
             Assert.Empty(dal.getYingShouKuanByCusBh("Customer-1").Rows);
             Assert.Single(dal.getYingShouKuanByCusBh("Customer-2").Rows);
+            Assert.Single(dal.getYingShouKuanByCusBh("Customer-10").Rows);
         }
 
         [Fact]

@@ -78,6 +78,10 @@ namespace QuateVex.Tests
                 Assert.Equal(new[] { "总部", "分部", "财务部" }, Names(idep.getDepartmentAll()));
                 Assert.Equal(2, t.Nodes.Count);
                 Assert.Equal("", Get<TextBox>(f, "textBox1").Text);
+                Set(f, "textBox1", "新部门");
+                Click(f, "button2_Click");
+                Assert.Equal("请先选择一个部门!", d.Texts[d.Texts.Count - 1]);
+                Assert.Equal(3, idep.getCount());
             }
         }
 
@@ -109,6 +113,35 @@ namespace QuateVex.Tests
                 Set(f, "pwd", "456");
                 Click(f, "button3_Click");
                 Assert.True(iemp.UserLogin("张三", "456"));
+            }
+        }
+
+        [Fact]
+        public void EmpPicksAreSavedOnlyForTheirOwnEmployee()
+        {
+            new DepartmentAccDal().createRoot("Department-1", "销售部", "", "");
+            new CangKuAccDal().addCk("CangKu-1", "一号库", "", "", "", "", "");
+            IEmp iemp = new EmpAccDal();
+            using (FormEmpList f = new FormEmpList())
+            using (Dialogs d = new Dialogs(DialogResult.Yes))
+            {
+                f.Show();
+                Click(f, "button2_Click");
+                Set(f, "Name", "张三");
+                Set(f, "pwd", "1");
+                ((ComboBox)f.Controls.Find("Sex", true)[0]).SelectedIndex = 0;
+                ((ComboBox)f.Controls.Find("DepartBh", true)[0]).SelectedValue = "Department-1";
+                ((ComboBox)f.Controls.Find("CangKuBh", true)[0]).SelectedValue = "CangKu-1";
+                Click(f, "button3_Click");
+                Click(f, "button3_Click");
+                DataRow admin = iemp.getEmpByName("admin").Rows[0];
+                Assert.Equal(new[] { "", "" }, new[] { admin["DepartBh"].ToString(), admin["CangKuBh"].ToString() });
+                Click(f, "button2_Click");
+                Set(f, "Name", "李四");
+                Set(f, "pwd", "1");
+                ((ComboBox)f.Controls.Find("Sex", true)[0]).SelectedIndex = 0;
+                Click(f, "button3_Click");
+                Assert.Equal("男", iemp.getEmpByName("李四").Rows[0]["Sex"].ToString());
             }
         }
 

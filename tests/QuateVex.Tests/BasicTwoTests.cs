@@ -121,16 +121,19 @@ namespace QuateVex.Tests
         [Fact]
         public void CarScreenAddsForACustomerAndRefusesAnEmptyPlate()
         {
-            new CustomerAccDal().createCustomer("Customer-1", "张三", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", DateTime.Now, "");
+            new CustomerAccDal().createCustomer("Customer-1", "张三丰", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", DateTime.Now, "");
+            new CustomerAccDal().createCustomer("Customer-2", "张三", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", DateTime.Now, "");
             new CarPinPaiAccDal().addCarPinPai("CarPinPai-1", "丰田", "");
             var f = new con.FormCar();
             Set(f, "CusName", "张");
             Assert.Equal(new[] { "车牌号不能为空!" }, Save(f));
             Set(f, "Pz", "京A12345");
+            Assert.Equal(new[] { "请输入客户档案中的车主名称!" }, Save(f));
+            Set(f, "CusName", "张三");
             Set(f, "Pp", "丰田");
             Assert.Equal(new[] { "保存成功!" }, Save(f));
             DataRow r = new CheLiangAccDal().getCheLiangByCusName("张三").Rows[0];
-            Assert.Equal("Customer-1", r["CusBh"].ToString());
+            Assert.Equal("Customer-2", r["CusBh"].ToString());
             Assert.Equal("丰田", r["Pp"].ToString());
             Assert.Equal("京A12345", r["Pz"].ToString());
         }

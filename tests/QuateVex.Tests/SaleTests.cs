@@ -109,10 +109,13 @@ namespace QuateVex.Tests
         }
 
         [Fact]
-        public void ShortCardIsRefusedAndNothingWritten()
+        public void PartOfACardNumberOrAShortCardIsRefusedAndNothingWritten()
         {
             var f = Entry<FormSale>("机油", 4);
             Get<ComboBox>(f, "comboJs").SelectedIndex = 1;
+            Get<TextBox>(f, "textKa").Text = "K00%";
+            Get<TextBox>(f, "textSs").Text = "60";
+            Assert.Equal(new[] { "会员卡不存在!" }, Save(f));
             Get<TextBox>(f, "textKa").Text = "K001";
             Get<TextBox>(f, "textSs").Text = "120";
             Assert.Equal(new[] { "会员卡余额不足!" }, Save(f));

@@ -125,6 +125,8 @@ namespace QuateVex.Tests
                 new[] { r["NumBefore"], r["NumAfter"], r["PriceBefore"], r["PriceAfter"], r["Price2Before"], r["Price2After"], r["TopBefore"], r["TopAfter"], r["BottomBefore"], r["BottomAfter"], r["state"], r["shr"], r["EmpBh"] });
             DataRow k = kc.getKuCunByItemBh("Item-1").Rows[0];
             Assert.Equal(new object[] { 20m, 15m, 5m }, new[] { k["Num"], k["KcTop"], k["KcBottom"] });
+            DataRow it = new ItemAccDal().getItemByBh("Item-1").Rows[0];
+            Assert.Equal(new object[] { 110m, 65m }, new[] { it["Price"], it["Price2"] });
         }
 
         [Fact]
