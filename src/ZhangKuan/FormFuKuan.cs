@@ -75,6 +75,7 @@ namespace QuateVex.ZhangKuan
         {
             lines.Clear();
             lines.Rows.Add();
+            // Under Mono the screen does not get the keyboard back after the save's message.
             dataGridView2.Focus();
         }
 
