@@ -140,6 +140,7 @@ namespace con
             foreach (KeyValuePair<string, Control> f in fields)
             {
                 object v = row != null && row.Table.Columns.Contains(f.Key) ? row[f.Key] : null;
+                string text = v == null ? "" : v.ToString();
                 ComboBox c = f.Value as ComboBox;
                 DateTimePicker p = f.Value as DateTimePicker;
                 if (p != null)
@@ -147,17 +148,17 @@ namespace con
                 else if (c != null && c.DataSource != null)
                 {
                     c.SelectedIndex = -1;
-                    if (v != null && v.ToString() != "")
-                        c.SelectedValue = v.ToString();
+                    if (text != "")
+                        c.SelectedValue = text;
                 }
                 else if (c != null)
                 {
-                    c.SelectedIndex = c.Items.IndexOf(v == null ? "" : v.ToString());
+                    c.SelectedIndex = c.Items.IndexOf(text);
                     if (c.SelectedIndex < 0)
-                        c.Text = v == null ? "" : v.ToString();
+                        c.Text = text;
                 }
                 else
-                    f.Value.Text = v == null ? "" : v.ToString();
+                    f.Value.Text = text;
             }
             OnRecord(row);
         }
