@@ -147,6 +147,8 @@ namespace con
                     p.Value = v is DateTime ? (DateTime)v : DateTime.Now;
                 else if (c != null && c.DataSource != null)
                 {
+                    // Mono moves a bound list that stood past its first item to item 0 on the first -1; the second clears it.
+                    c.SelectedIndex = -1;
                     c.SelectedIndex = -1;
                     if (text != "")
                         c.SelectedValue = text;

@@ -120,7 +120,9 @@ namespace QuateVex.Tests
         public void EmpPicksAreSavedOnlyForTheirOwnEmployee()
         {
             new DepartmentAccDal().createRoot("Department-1", "销售部", "", "");
+            new DepartmentAccDal().createRoot("Department-2", "维修部", "", "");
             new CangKuAccDal().addCk("CangKu-1", "一号库", "", "", "", "", "");
+            new CangKuAccDal().addCk("CangKu-2", "二号库", "", "", "", "", "");
             IEmp iemp = new EmpAccDal();
             using (FormEmpList f = new FormEmpList())
             using (Dialogs d = new Dialogs(DialogResult.Yes))
@@ -130,10 +132,12 @@ namespace QuateVex.Tests
                 Set(f, "Name", "张三");
                 Set(f, "pwd", "1");
                 ((ComboBox)f.Controls.Find("Sex", true)[0]).SelectedIndex = 0;
-                ((ComboBox)f.Controls.Find("DepartBh", true)[0]).SelectedValue = "Department-1";
-                ((ComboBox)f.Controls.Find("CangKuBh", true)[0]).SelectedValue = "CangKu-1";
+                ((ComboBox)f.Controls.Find("DepartBh", true)[0]).SelectedValue = "Department-2";
+                ((ComboBox)f.Controls.Find("CangKuBh", true)[0]).SelectedValue = "CangKu-2";
                 Click(f, "button3_Click");
                 Click(f, "button3_Click");
+                DataRow zhang = iemp.getEmpByName("张三").Rows[0];
+                Assert.Equal(new[] { "Department-2", "CangKu-2" }, new[] { zhang["DepartBh"].ToString(), zhang["CangKuBh"].ToString() });
                 DataRow admin = iemp.getEmpByName("admin").Rows[0];
                 Assert.Equal(new[] { "", "" }, new[] { admin["DepartBh"].ToString(), admin["CangKuBh"].ToString() });
                 Click(f, "button2_Click");
