@@ -969,18 +969,19 @@ namespace QuateVex.AccessDal
         /// <param name="num"></param>
         /// <param name="ItemBh"></param>
         /// <returns></returns>
-        public bool downKaTaoCanYeByItemBh(decimal num, string ItemBh)
+        public bool downKaTaoCanYeByItemBh(decimal num, string ItemBh, string KaBh)
         {
             OleDbConnection cn = new OleDbConnection(common.Common.cnAccess);
             try
             {
                 // The subtraction runs inside the statement, so the current count does not need to
-                // be read first. For example, num 5 minus 2 stores 3. The WHERE clause filters
-                // only on ItemBh, so every KaTaoCanYe row with that item is reduced.
-                OleDbCommand cmd = new OleDbCommand("update KaTaoCanYe set num=num-@num where ItemBh =@ItemBh", cn);
+                // be read first. For example, num 5 minus 2 stores 3. Only the line of card KaBh
+                // is reduced.
+                OleDbCommand cmd = new OleDbCommand("update KaTaoCanYe set num=num-@num where ItemBh =@ItemBh and KaBh=@KaBh", cn);
                 // @num must be added first, because it is the first placeholder in the SQL.
                 cmd.Parameters.AddWithValue("@num", num);
                 cmd.Parameters.AddWithValue("@ItemBh", ItemBh);
+                cmd.Parameters.AddWithValue("@KaBh", KaBh);
                 cn.Open();
                 cmd.ExecuteNonQuery();
                 cn.Close();

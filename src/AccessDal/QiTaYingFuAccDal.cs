@@ -75,9 +75,7 @@ namespace QuateVex.AccessDal
                     myCommand.Parameters.AddWithValue("@wye", wye);
                     myCommand.Parameters.AddWithValue("@yye", yye);
                     myCommand.Parameters.AddWithValue("@bye", bye);
-                    // qx uses AddWithValue, so it is sent with the inferred type while zdate and
-                    // fdate are typed Date.
-                    myCommand.Parameters.AddWithValue("@qx", qx);
+                    myCommand.Parameters.Add("@qx", OleDbType.Date); myCommand.Parameters["@qx"].Value = qx;
                     myCommand.Parameters.Add("@fdate", OleDbType.Date); myCommand.Parameters["@fdate"].Value = fdate;
                     myCommand.Parameters.AddWithValue("@state", state);
                     myCommand.Parameters.AddWithValue("@shr", shr);

@@ -209,15 +209,14 @@ namespace QuateVex.AccessDal
             }
         }
         /// <summary>
-        /// Up to five sales for one customer. The query has no ORDER BY, so which five come back is
-        /// left to the engine.
+        /// The newest five sales of one customer.
         /// </summary>
         public DataTable getSaleRecByCusBh(string cusBh)
         {
             try
             {
                 OleDbConnection cn = new OleDbConnection(Common.cnAccess);
-                OleDbCommand cmd = new OleDbCommand("select top 5 * from SaleRec where CusBh =@CusBh", cn);
+                OleDbCommand cmd = new OleDbCommand("select top 5 * from SaleRec where CusBh =@CusBh order by id desc", cn);
                 cmd.Parameters.AddWithValue("@CusBh", cusBh);
                 DataTable dt = new DataTable();
                 // Fill opens and closes the connection itself, so there is no explicit Open here.
@@ -303,15 +302,14 @@ namespace QuateVex.AccessDal
             }
         }
         /// <summary>
-        /// Like getSaleRecByCusBh, but only for sales with an unpaid balance. It still returns at
-        /// most five, in no set order.
+        /// Like getSaleRecByCusBh, but only for sales with an unpaid balance: the newest five.
         /// </summary>
         public DataTable getSaleRecByCusBh2(string cusBh)
         {
             try
             {
                 OleDbConnection cn = new OleDbConnection(Common.cnAccess);
-                OleDbCommand cmd = new OleDbCommand("select top 5 * from SaleRec where CusBh =@CusBh and ysje>ssje", cn);
+                OleDbCommand cmd = new OleDbCommand("select top 5 * from SaleRec where CusBh =@CusBh and ysje>ssje order by id desc", cn);
                 cmd.Parameters.AddWithValue("@CusBh", cusBh);
                 DataTable dt = new DataTable();
                 OleDbDataAdapter odda = new OleDbDataAdapter(cmd);

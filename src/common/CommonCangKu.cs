@@ -68,7 +68,7 @@ namespace QuateVex.common
 
         #region "gatherRuKuInfoByDateSpan"
         //汇总某阶段的入库信息
-        public const string sql_getRuKuInfoByDateSpan = "select a.Bh,a.RDate,a.RkType,c.Name supName,b.ItemBm,b.CkID,b.CangWei,d.Name itemName,b.Price,b.Num,b.Jsr from RuKuRec a inner join RuKuRecDetail b on a.id=b.RuKuRecID inner join Supplier c on b.SupID=c.id inner join Item d on b.ItemID=d.id where a.RDate>=@RDate and a.RDate2<=@RDate2";
+        public const string sql_getRuKuInfoByDateSpan = "select a.Bh,a.RDate,a.RkType,c.Name supName,b.ItemBm,b.CkID,b.CangWei,d.Name itemName,b.Price,b.Num,b.Jsr from RuKuRec a inner join RuKuRecDetail b on a.id=b.RuKuRecID inner join Supplier c on b.SupID=c.id inner join Item d on b.ItemID=d.id where a.RDate>=@RDate and a.RDate<=@RDate2";
         //汇总某个经手人的单子
         public const string sql_getRuKuInfoByJsr = "select top 10  a.Bh,a.RDate,a.RkType,c.Name supName,b.ItemBm,b.CkID,b.CangWei,d.Name itemName,b.Price,b.Num,b.Jsr from RuKuRec a inner join RuKuRecDetail b on a.id=b.RuKuRecID inner join Supplier c on b.SupID=c.id inner join Item d on b.ItemID=d.id where b.Jsr like '%'+@Jsr+'%'";
         //汇总某个物品的全部单子
@@ -77,7 +77,7 @@ namespace QuateVex.common
 
         #region "gatherChuKuInfoByDateSpan"
         //汇总某阶段的出库信息
-        public const string sql_getChuKuInfoByDateSpan = "select a.Bh,a.CDate,a.CkType,c.Name supName,b.ItemBm,b.CkID,b.CangWei,d.Name itemName,b.Price,b.Num,b.Jsr from ChuKuRec a inner join ChuKuRecDetail b on a.id=b.ChuKuRecID inner join Supplier c on b.SupID=c.id inner join Item d on b.ItemID=d.id where a.CDate>=@CDate and a.CDate2<=@CDate2";
+        public const string sql_getChuKuInfoByDateSpan = "select a.Bh,a.CDate,a.CkType,c.Name supName,b.ItemBm,b.CkID,b.CangWei,d.Name itemName,b.Price,b.Num,b.Jsr from ChuKuRec a inner join ChuKuRecDetail b on a.id=b.ChuKuRecID inner join Supplier c on b.SupID=c.id inner join Item d on b.ItemID=d.id where a.CDate>=@CDate and a.CDate<=@CDate2";
         //汇总某个经手人的单子
         public const string sql_getChuKuInfoByJsr = "select  top 10 a.Bh,a.CDate,a.CkType,c.Name supName,b.ItemBm,b.CkID,b.CangWei,d.Name itemName,b.Price,b.Num,b.Jsr from ChuKuRec a inner join ChuKuRecDetail b on a.id=b.ChuKuRecID inner join Supplier c on b.SupID=c.id inner join Item d on b.ItemID=d.id where b.Jsr like '%'+@Jsr+'%'";
         //汇总某个物品的全部单子

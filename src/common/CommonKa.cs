@@ -42,10 +42,9 @@ namespace QuateVex.common
 
         public const string sql_addKaTaoCanYe = "insert into KaTaoCanYe(bh,KaBh,ItemBh,num,price,des) values(@bh,@KaBh,@ItemBh,@num,@price,@des)";
         /// <summary>
-        /// Matches on ItemBh alone, so every KaTaoCanYe row for that item is decremented, across
-        /// all cards, and nothing here stops num going below zero.
+        /// Lowers the item's line of one card (KaBh); nothing here stops num going below zero.
         /// </summary>
-        public const string sql_downKaTaoCanYeByItemBh = "update KaTaoCanYe set num=num-@num where ItemBh =@ItemBh";
+        public const string sql_downKaTaoCanYeByItemBh = "update KaTaoCanYe set num=num-@num where ItemBh =@ItemBh and KaBh=@KaBh";
         public const string sql_getKaTaoCanYeByKaBh = "select * from KaTaoCanYe where KaBh=@KaBh";
 
         public const string sql_getNewBhKaRec = "select top 1 bh from KaRec order by id desc";

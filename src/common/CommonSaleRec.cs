@@ -33,7 +33,7 @@ namespace QuateVex.common
         /// <summary>
         /// 客户根据客户代码，查询最新5笔单据
         /// </summary>
-        public const string sql_getSaleRecByCusBh = "select top 5 * from SaleRec where CusBh =@CusBh";
+        public const string sql_getSaleRecByCusBh = "select top 5 * from SaleRec where CusBh =@CusBh order by id desc";
         /// <summary>
         /// 销售单详细单，根据销售单单号查询
         /// </summary>
@@ -41,7 +41,7 @@ namespace QuateVex.common
         /// <summary>
         /// 客户根据客户代码，查询欠款的最近5笔单据
         /// </summary>
-        public const string sql_getSaleRecByCusBh2 = "select top 5 * from SaleRec where CusBh =@CusBh and ysje>ssje";
+        public const string sql_getSaleRecByCusBh2 = "select top 5 * from SaleRec where CusBh =@CusBh and ysje>ssje order by id desc";
         /// <summary>
         /// 售货单查询，按销售单日期查询
         /// </summary>

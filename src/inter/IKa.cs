@@ -66,9 +66,8 @@ namespace QuateVex.inter
         System.Data.DataTable getKaTypeSetupByKaTypeBh(string KaTypeBh);
         System.Data.DataTable getKaTaoCanYeByKaBh(string KaBh);
         /// <summary>
-        /// This lowers num by ItemBh alone, with no KaBh. Every line holding that ItemBh may be
-        /// affected.
+        /// This lowers num of the line holding ItemBh on the card KaBh.
         /// </summary>
-        bool downKaTaoCanYeByItemBh(decimal num, string ItemBh);
+        bool downKaTaoCanYeByItemBh(decimal num, string ItemBh, string KaBh);
     }
 }
