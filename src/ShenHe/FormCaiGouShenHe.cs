@@ -120,17 +120,25 @@ namespace QuateVex.ShenHe
                             IKcChangeRec rec = new KcChangeAccDal();
                             // Cells[0] is the hidden bh column, the first column in dataGridView1,
                             // so it holds the order number. The state is set before stock is
-                            // changed.
-                            icr.updateCaiGouState("已审核", dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString(),QuateVex.common.Common.UserName);
+                            // changed; if a step fails, the lines already added are taken off
+                            // again and the order goes back to 未审核, so it can be approved again.
+                            bool ok = icr.updateCaiGouState("已审核", dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString(),QuateVex.common.Common.UserName);
                             DataTable dt = icr.getDetailByCaiGouRecBh(dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString());
                             if (dt != null)
                             {
-                                for (int i = 0; i < dt.Rows.Count; i++)
+                                for (int i = 0; ok && i < dt.Rows.Count; i++)
                                 {
                                     // Each detail row adds its num to the stock of its ItemBh, so
                                     // the detail table must carry both columns.
-                                    rec.upKuCunNum(Class.Tool.MyConvertDecimal(dt.Rows[i]["num"].ToString()), dt.Rows[i]["ItemBh"].ToString());
+                                    ok = rec.upKuCunNum(Class.Tool.MyConvertDecimal(dt.Rows[i]["num"].ToString()), dt.Rows[i]["ItemBh"].ToString());
+                                    for (int j = 0; !ok && j < i; j++)
+                                        rec.downKuCunNum(Class.Tool.MyConvertDecimal(dt.Rows[j]["num"].ToString()), dt.Rows[j]["ItemBh"].ToString());
                                 }
+                            }
+                            if (!ok || dt == null)
+                            {
+                                icr.updateCaiGouState("未审核", dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString(), "");
+                                MessageBox.Show("审核失败!", "提示");
                             }
                             // Re-runs the current query so the grid shows the updated list; the
                             // handler ignores its arguments, so null is fine here.
@@ -139,6 +147,7 @@ namespace QuateVex.ShenHe
                         }
                         catch (Exception)
                         {
+                            MessageBox.Show("审核失败!", "提示");
                         }
                     }
                 }

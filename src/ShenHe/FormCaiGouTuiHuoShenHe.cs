@@ -27,7 +27,10 @@ namespace QuateVex.ShenHe
         {
             ITuiHuo th = new TuiHuoAccDal();
             DataTable dt = th.getTuiHuoDetailByBh(bh);
-            return dt != null && th.updateTuiHuoState(bh, "已审核", QuateVex.common.Common.UserName) && moveStock(dt, "bm", false);
+            bool ok = dt != null && th.updateTuiHuoState(bh, "已审核", QuateVex.common.Common.UserName) && moveStock(dt, "bm", false);
+            if (!ok)
+                th.updateTuiHuoState(bh, "未审核", "");
+            return ok;
         }
 
         private void InitializeComponent()

@@ -32,7 +32,10 @@ namespace QuateVex.ShenHe
         protected override bool approve(string bh)
         {
             DataTable dt = ck.getChuKuDetailByChuKuBh(bh);
-            return dt != null && ck.updateChuKuState(bh, "已审核", Common.UserName) && moveStock(dt, null, false);
+            bool ok = dt != null && ck.updateChuKuState(bh, "已审核", Common.UserName) && moveStock(dt, null, false);
+            if (!ok)
+                ck.updateChuKuState(bh, "未审核", "");
+            return ok;
         }
     }
 }

@@ -38,7 +38,10 @@ namespace QuateVex.ShenHe
         protected override bool approve(string bh)
         {
             DataTable dt = rk.getDetailByRuKuRecBh(bh);
-            return dt != null && rk.updateRuKuState(bh, "已审核", Common.UserName) && moveStock(dt, null, true);
+            bool ok = dt != null && rk.updateRuKuState(bh, "已审核", Common.UserName) && moveStock(dt, null, true);
+            if (!ok)
+                rk.updateRuKuState(bh, "未审核", "");
+            return ok;
         }
     }
 }

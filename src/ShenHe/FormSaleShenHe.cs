@@ -27,7 +27,10 @@ namespace QuateVex.ShenHe
         {
             ISaleRec sr = new SaleRecAccDal();
             DataTable dt = sr.getSaleRecDetailBySaleRecBh(bh);
-            return dt != null && sr.updateSaleRecState("已审核", common.Common.UserName, bh) && moveStock(dt, null, false);
+            bool ok = dt != null && sr.updateSaleRecState("已审核", common.Common.UserName, bh) && moveStock(dt, null, false);
+            if (!ok)
+                sr.updateSaleRecState("未审核", "", bh);
+            return ok;
         }
 
         private void InitializeComponent()

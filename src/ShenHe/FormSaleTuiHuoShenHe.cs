@@ -27,7 +27,10 @@ namespace QuateVex.ShenHe
         {
             ISaleTuiHuoRec th = new SaleTuiHuoAccDal();
             DataTable dt = th.getSaleTuiHuoDetailBySaleTuiHuoBh(bh);
-            return dt != null && th.updateSaleTuiHuoState(bh, "已审核", common.Common.UserName) && moveStock(dt, "ItemBm", true);
+            bool ok = dt != null && th.updateSaleTuiHuoState(bh, "已审核", common.Common.UserName) && moveStock(dt, "ItemBm", true);
+            if (!ok)
+                th.updateSaleTuiHuoState(bh, "未审核", "");
+            return ok;
         }
 
         private void InitializeComponent()

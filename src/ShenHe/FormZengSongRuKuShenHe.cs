@@ -38,7 +38,10 @@ namespace QuateVex.ShenHe
         protected override bool approve(string bh)
         {
             DataTable dt = zs.getZengSongRuKuDetailByZengSongRuKuBh(bh);
-            return dt != null && zs.updateZengSongRuKuState(bh, "已审核", Common.UserName) && moveStock(dt, "bm", true);
+            bool ok = dt != null && zs.updateZengSongRuKuState(bh, "已审核", Common.UserName) && moveStock(dt, "bm", true);
+            if (!ok)
+                zs.updateZengSongRuKuState(bh, "未审核", "");
+            return ok;
         }
     }
 }

@@ -120,6 +120,11 @@ namespace QuateVex.Tests
             Assert.Equal(DateTime.Today.AddMonths(12), Convert.ToDateTime(card["qx"]));
             Assert.Equal(2, Get<DataGridView>(frm, "dgvTaoCan").Rows.Count);
             Assert.Equal(card["bh"], new VipAccDal().getVipByName("李四").Rows[0]["KaBh"]);
+            string itemBh = ka.getKaTaoCanYeByKaBh(card["bh"].ToString()).Rows[0]["ItemBh"].ToString();
+            ka.addKaTaoCanYe(ka.getNewBhKaTaoCanYe(), "Ka-9", itemBh, 10, 30, "");
+            Assert.True(ka.downKaTaoCanYeByItemBh(3, itemBh, card["bh"].ToString()));
+            Assert.Equal(7m, Convert.ToDecimal(ka.getKaTaoCanYeByKaBh(card["bh"].ToString()).Rows[0]["num"]));
+            Assert.Equal(10m, Convert.ToDecimal(ka.getKaTaoCanYeByKaBh("Ka-9").Rows[0]["num"]));
             Get<ComboBox>(frm, "cbState").SelectedIndex = 1;
             Click(frm, "btnState_Click");
             Assert.Equal("挂失", ka.getKaByKNo2("8001").Rows[0]["kstate"]);

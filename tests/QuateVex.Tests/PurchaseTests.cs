@@ -53,16 +53,19 @@ namespace QuateVex.Tests
             return Get<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
         }
 
-        // Lists the screen's records for today and clicks 审核 (column 1) on its first row.
-        private static void approveFirst(Form f)
+        // Lists the screen's records for today and clicks 审核 (column 1) on its first row; answers the messages.
+        private static string[] approveFirst(Form f)
         {
             Get<DateTimePicker>(f, "dateTimePicker1").Value = DateTime.Now.AddDays(-1);
             Get<DateTimePicker>(f, "dateTimePicker2").Value = DateTime.Now.AddDays(1);
             Click(f, "button1_Click");
             Assert.Equal(1, rows(f));
-            using (new Dialogs(DialogResult.Yes))
+            using (var d = new Dialogs(DialogResult.Yes))
+            {
                 f.GetType().GetMethod("dataGridView1_CellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(f, new object[] { null, new DataGridViewCellEventArgs(1, 0) });
+                return d.Texts.ToArray();
+            }
         }
 
         [Fact]
@@ -119,6 +122,32 @@ namespace QuateVex.Tests
             var q = new q.FormCaiGouTuiHuoQuery();
             Click(q, "button1_Click");
             Assert.Equal("admin", Get<DataGridView>(q, "dataGridView1").Rows[0].Cells["oper"].Value);
+        }
+
+        [Fact]
+        public void ApprovalWhoseStockFailsIsTakenBackAndCanBeRepeated()
+        {
+            masters();
+            var f = new jin.FormCaiGou();
+            line(f, "机油", "5");
+            line(f, "滤清器", "3");
+            save(f);
+            var t = new jin.FormCaiGouTuiHuo();
+            line(t, "机油", "2");
+            line(t, "滤清器", "1");
+            save(t);
+            var dal = new BaseDal();
+            Assert.True(dal.execute("create trigger kcFail before update on KuCun when new.ItemBh='Item-2' begin select raise(abort,'locked'); end"));
+            var s = new ShenHe.FormCaiGouShenHe();
+            var ts = new ShenHe.FormCaiGouTuiHuoShenHe();
+            Assert.Contains("审核失败!", approveFirst(s));
+            Assert.Contains("审核失败!", approveFirst(ts));
+            Assert.Equal(0m, stock("Item-1"));
+            Assert.True(dal.execute("drop trigger kcFail"));
+            approveFirst(s);
+            approveFirst(ts);
+            Assert.Equal(3m, stock("Item-1"));
+            Assert.Equal(2m, stock("Item-2"));
         }
 
         [Fact]

@@ -96,6 +96,19 @@ namespace QuateVex.Tests
         }
 
         [Fact]
+        public void LatestFiveSalesOfACustomerLeaveOutTheOldest()
+        {
+            ISaleRec sr = new SaleRecAccDal();
+            for (int i = 1; i <= 6; i++)
+                Assert.True(sr.addSaleRec("SaleRec-" + i, "admin", "", "Customer-1", "张三汽修", "现金", "", "", DateTime.Now, "", "", 100, 0, 100, 0, "", "", DateTime.Now, "", "", 0, 0, 0, "", "", DateTime.Now, "已审核", "", "", ""));
+            foreach (DataTable dt in new[] { sr.getSaleRecByCusBh("Customer-1"), sr.getSaleRecByCusBh2("Customer-1") })
+            {
+                Assert.Equal(5, dt.Rows.Count);
+                Assert.DoesNotContain(dt.Select(), r => r["bh"].ToString() == "SaleRec-1");
+            }
+        }
+
+        [Fact]
         public void CardSaleLowersTheBalance()
         {
             var f = Entry<FormSale>("机油", 2);
