@@ -27,9 +27,9 @@ namespace QuateVex.AccessDal
         /// </summary>
         public bool execute(string sql, params object[] values)
         {
+            OleDbConnection Conn = new OleDbConnection(Common.cnAccess);
             try
             {
-                OleDbConnection Conn = new OleDbConnection(Common.cnAccess);
                 OleDbCommand Cmd = command(sql, Conn, values);
                 Conn.Open();
                 Cmd.ExecuteNonQuery();
@@ -38,6 +38,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                Conn.Close();
                 return false;
             }
         }

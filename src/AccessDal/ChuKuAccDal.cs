@@ -80,8 +80,8 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
-                // Any failure, including a failed Open, is reported only as false. The connection
-                // is closed only on the success path.
+                cn.Close();
+                // Any failure, including a failed Open, is reported only as false.
                 return false; ;
             }
         }
@@ -107,6 +107,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                cn.Close();
                 return false; ;
             }
         }
@@ -128,6 +129,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                cn.Close();
                 return false;
             }
         }

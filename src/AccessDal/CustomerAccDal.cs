@@ -19,9 +19,9 @@ namespace QuateVex.AccessDal
         /// </summary>
         public bool createCustomer(string Bh, string Name, string CType, string Sq, string Addr, string Lxr, string Tel, string VType, string Mob, string Fax, string Sex, string Bank1, string Acc1, string Bank2, string Acc2, string Bank3, string Acc3, string Fzr, string PostCode, string Email, string Tx, string VBh, DateTime VDate, string Des)
         {
+            OleDbConnection Conn = new OleDbConnection(Common.cnAccess);
             try
             {
-                OleDbConnection Conn = new OleDbConnection(Common.cnAccess);
                 OleDbCommand Cmd = new OleDbCommand("insert into Customer(bh,Name,CType,Sq,Addr,Lxr,Tel,VType,Mob,Fax,Sex,Bank1,Acc1,Bank2,Acc2,Bank3,Acc3,Fzr,PostCode,Email,Tx,VBh,VDate,Des) values(@bh,@Name,@CType,@Sq,@Addr,@Lxr,@Tel,@VType,@Mob,@Fax,@Sex,@Bank1,@Acc1,@Bank2,@Acc2,@Bank3,@Acc3,@Fzr,@PostCode,@Email,@Tx,@VBh,@VDate,@Des)", Conn);
                 Cmd.Parameters.AddWithValue("@bh", Bh);
                 Cmd.Parameters.AddWithValue("@Name", Name);
@@ -55,15 +55,16 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                Conn.Close();
                 return false;
             }
         }
 
         public bool updateCustomer(string Name, string CType, string Sq, string Addr, string Lxr, string Tel, string VType, string Mob, string Fax, string Sex, string Bank1, string Acc1, string Bank2, string Acc2, string Bank3, string Acc3, string Fzr, string PostCode, string Email, string Tx, string VBh, DateTime VDate, string Des,string Bh)
         {
+            OleDbConnection Conn = new OleDbConnection(Common.cnAccess);
             try
             {
-                OleDbConnection Conn = new OleDbConnection(Common.cnAccess);
                 OleDbCommand Cmd = new OleDbCommand("update Customer set Name=@Name,CType=@CType,Sq=@Sq,Addr=@Addr,Lxr=@Lxr,Tel=@Tel,VType=@VType,Mob=@Mob,Fax=@Fax,Sex=@Sex,Bank1=@Bank1,Acc1=@Acc1,Bank2=@Bank2,Acc2=@Acc2,Bank3=@Bank3,Acc3=@Acc3,Fzr=@Fzr,PostCode=@PostCode,Email=@Email,Tx=@Tx,VBh=@VBh,VDate=@VDate,Des=@Des  where bh=@bh", Conn);
                 Cmd.Parameters.AddWithValue("@Name", Name);
                 Cmd.Parameters.AddWithValue("@CType", CType);
@@ -99,6 +100,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                Conn.Close();
                 return false;
             }
         }
@@ -108,9 +110,9 @@ namespace QuateVex.AccessDal
         /// </summary>
         public bool createCustomer2(string Bh, string Name, string CType, string Sq, string Addr, string Lxr, string Tel, string VType, string Mob, string Fax, string Sex, string Bank1, string Acc1, string Bank2, string Acc2, string Bank3, string Acc3, string Fzr, string PostCode, string Email, string Tx, string VBh, string VDate, string Des)
         {
+            OleDbConnection Conn = new OleDbConnection(Common.cnAccess);
             try
             {
-                OleDbConnection Conn = new OleDbConnection(Common.cnAccess);
                 OleDbCommand Cmd = new OleDbCommand("insert into Customer(bh,Name,CType,Sq,Addr,Lxr,Tel,VType,Mob,Fax,Sex,Bank1,Acc1,Bank2,Acc2,Bank3,Acc3,Fzr,PostCode,Email,Tx,VBh,VDate,Des) values(@bh,@Name,@CType,@Sq,@Addr,@Lxr,@Tel,@VType,@Mob,@Fax,@Sex,@Bank1,@Acc1,@Bank2,@Acc2,@Bank3,@Acc3,@Fzr,@PostCode,@Email,@Tx,@VBh,@VDate,@Des)", Conn);
                 Cmd.Parameters.AddWithValue("@bh", Bh);
                 Cmd.Parameters.AddWithValue("@Name", Name);
@@ -143,15 +145,16 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                Conn.Close();
                 return false;
             }
         }
 
         public bool updateCustomer2(string Name, string CType, string Sq, string Addr, string Lxr, string Tel, string VType, string Mob, string Fax, string Sex, string Bank1, string Acc1, string Bank2, string Acc2, string Bank3, string Acc3, string Fzr, string PostCode, string Email, string Tx, string VBh, string VDate, string Des, string Bh)
         {
+            OleDbConnection Conn = new OleDbConnection(Common.cnAccess);
             try
             {
-                OleDbConnection Conn = new OleDbConnection(Common.cnAccess);
                 OleDbCommand Cmd = new OleDbCommand("update Customer set Name=@Name,CType=@CType,Sq=@Sq,Addr=@Addr,Lxr=@Lxr,Tel=@Tel,VType=@VType,Mob=@Mob,Fax=@Fax,Sex=@Sex,Bank1=@Bank1,Acc1=@Acc1,Bank2=@Bank2,Acc2=@Acc2,Bank3=@Bank3,Acc3=@Acc3,Fzr=@Fzr,PostCode=@PostCode,Email=@Email,Tx=@Tx,VBh=@VBh,VDate=@VDate,Des=@Des  where bh=@bh", Conn);
                 Cmd.Parameters.AddWithValue("@Name", Name);
                 Cmd.Parameters.AddWithValue("@CType", CType);
@@ -184,6 +187,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                Conn.Close();
                 return false;
             }
         }
@@ -238,9 +242,9 @@ namespace QuateVex.AccessDal
         /// </summary>
         public bool deleteCustomer(string bh)
         {
+            OleDbConnection Conn = new OleDbConnection(Common.cnAccess);
             try
             {
-                OleDbConnection Conn = new OleDbConnection(Common.cnAccess);
                 OleDbCommand Cmd = new OleDbCommand("delete from Customer where bh=@bh", Conn);
                 Cmd.Parameters.AddWithValue("@bh", bh);
                 Conn.Open();
@@ -250,6 +254,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                Conn.Close();
                 return false;
             }
         }

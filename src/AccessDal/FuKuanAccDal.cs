@@ -56,6 +56,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                Conn.Close();
                 return false;
             }
         }
@@ -89,6 +90,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                Conn.Close();
                 return false;
             }
         }
@@ -109,6 +111,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                Conn.Close();
                 return false;
             }
         }
@@ -132,6 +135,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                Conn.Close();
                 return false;
             }
         }

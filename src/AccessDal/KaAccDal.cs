@@ -35,6 +35,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 // Any failure, whether opening the database or running the statement, is turned
                 // into false, and the exception is discarded.
                 return false;
@@ -157,6 +158,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -232,6 +234,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -257,6 +260,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -374,6 +378,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -399,6 +404,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -502,6 +508,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -555,6 +562,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -608,6 +616,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -782,6 +791,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -816,6 +826,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -887,6 +898,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -989,6 +1001,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception e)
             {
+                cn.Close();
                 return false;
             }
         }

@@ -51,8 +51,8 @@ namespace QuateVex.AccessDal
                                     )
         {
            
-                // Created outside try, so an error while opening or running the command leaves it
-                // open until it is collected, because Close is only reached on success.
+                // Created outside try, so the catch can close it when opening or running the
+                // command fails.
                 OleDbConnection myConnection = new OleDbConnection(Common.cnAccess);
 
                 try
@@ -89,6 +89,7 @@ namespace QuateVex.AccessDal
                 }
                 catch (Exception ex)
                 {
+                    myConnection.Close();
                     // Any failure, including a duplicate key or a bad connection string, gives
                     // false with no detail.
                     return false;
@@ -129,6 +130,7 @@ namespace QuateVex.AccessDal
                 }
                 catch (Exception ex)
                 {
+                    myConnection.Close();
                     return false;
                 }
             
@@ -158,6 +160,7 @@ namespace QuateVex.AccessDal
                 }
                 catch (Exception ex)
                 {
+                    myConnection.Close();
                     return false;
                 }
             

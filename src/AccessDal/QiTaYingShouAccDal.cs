@@ -60,7 +60,7 @@ namespace QuateVex.AccessDal
                 cmd.Parameters.AddWithValue("@state", state);
                 cmd.Parameters.AddWithValue("@shr", shr);
                 cmd.Parameters.AddWithValue("@des", des);
-                // If Open or ExecuteNonQuery throws, the connection is left unclosed and false is
+                // If Open or ExecuteNonQuery throws, the catch closes the connection and false is
                 // returned.
                 cn.Open();
                 cmd.ExecuteNonQuery();
@@ -69,6 +69,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -97,6 +98,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -156,6 +158,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                cn.Close();
                 return false;
             }
         }

@@ -126,6 +126,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                conn.Close();
                 return false;
             }
         }
@@ -161,6 +162,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                conn.Close();
                 return false;
             }
         }
@@ -187,6 +189,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                conn.Close();
                 return false;
             }
         }

@@ -145,6 +145,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -180,6 +181,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -205,6 +207,7 @@ namespace QuateVex.AccessDal
             }
             catch 
             {
+                cn.Close();
                 return false;
             }
         }

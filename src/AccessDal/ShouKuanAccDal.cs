@@ -56,6 +56,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                conn.Close();
                 return false;
             }
         }
@@ -88,6 +89,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                conn.Close();
                 return false;
             }
         }
@@ -114,6 +116,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                conn.Close();
                 return false;
             }
         }

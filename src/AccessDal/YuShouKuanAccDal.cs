@@ -63,6 +63,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -119,6 +120,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -146,6 +148,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception)
             {
+                cn.Close();
                 return false;
             }
         }

@@ -67,8 +67,8 @@ namespace QuateVex.AccessDal
         /// <returns></returns>
         public bool addZhuanZhang(string bh, DateTime zdate, string oper, string dtype, string jstype, string fbank, string facc, string sbank, string sacc, decimal je, string zphao, string pzhao, string state, string shr, string des)
         {
-            // The connection is closed only on success; when Open or ExecuteNonQuery throws, the
-            // catch returns false without closing it.
+            // The connection is closed on both paths; when Open or ExecuteNonQuery throws, the
+            // catch closes it and returns false.
             OleDbConnection cn = new OleDbConnection(Common.cnAccess);
             try
             {
@@ -102,6 +102,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -155,6 +156,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -185,6 +187,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                cn.Close();
                 return false;
             }
         }
@@ -266,6 +269,7 @@ namespace QuateVex.AccessDal
             }
             catch (Exception ex)
             {
+                cn.Close();
                 return false;
             }
         }
