@@ -11,7 +11,7 @@ namespace QuateVex.ShenHe
     //   virtual bool approve(bh)   sets the state (已审核, shr = Common.UserName) and applies the stock rule;
     //                              when the stock fails, the state goes back to 未审核 so the document can be approved again
     //   moveStock(lines, bm, up)   each line's num up or down the stock of its item (ItemBh, or found by the code in column bm);
-    //                              on a failed line, the lines before it are moved back
+    //                              a line whose item is not found fails; on a failed line, the lines before it are moved back
     //   handler: dataGridView1_CellContentClick (a click on 审核 asks Yes/No, approves, re-runs the query)
     public class FormDocShenHe : QuateVex.q.FormDocQuery
     {
@@ -38,7 +38,7 @@ namespace QuateVex.ShenHe
                 DataTable it = bm == null ? null : item.getItemByBm(r[bm].ToString());
                 string bh = bm == null ? r["ItemBh"].ToString() : it != null && it.Rows.Count > 0 ? it.Rows[0]["bh"].ToString() : "";
                 decimal num = Class.Tool.MyConvertDecimal(r["num"].ToString());
-                ok = up ? kc.upKuCunNum(num, bh) : kc.downKuCunNum(num, bh);
+                ok = bh != "" && (up ? kc.upKuCunNum(num, bh) : kc.downKuCunNum(num, bh));
                 // A line that fails takes back the lines moved before it.
                 if (!ok && i > 0)
                 {

@@ -148,6 +148,11 @@ namespace QuateVex.Tests
             approveFirst(ts);
             Assert.Equal(3m, stock("Item-1"));
             Assert.Equal(2m, stock("Item-2"));
+            line(t, "机油", "1");
+            save(t);
+            Assert.True(items.updateItemByBh("", "JY09", "", "机油", "", "个", 50, 30, 0, 0, 0, 0, "", 0, "是", "", "", "", "Item-1"));
+            Assert.Contains("审核失败!", approveFirst(ts));
+            Assert.Equal(3m, stock("Item-1"));
         }
 
         [Fact]
