@@ -349,7 +349,7 @@ namespace QuateVex
             // 调拨单ToolStripMenuItem1
             // 
             this.调拨单ToolStripMenuItem1.Name = "调拨单ToolStripMenuItem1";
-            this.调拨单ToolStripMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D;
+            this.调拨单ToolStripMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.D;
             this.调拨单ToolStripMenuItem1.Size = new System.Drawing.Size(169, 22);
             this.调拨单ToolStripMenuItem1.Text = "调拨单";
             this.调拨单ToolStripMenuItem1.Click += new System.EventHandler(this.调拨单ToolStripMenuItem1_Click);
@@ -365,7 +365,7 @@ namespace QuateVex
             // 库存调整ToolStripMenuItem
             // 
             this.库存调整ToolStripMenuItem.Name = "库存调整ToolStripMenuItem";
-            this.库存调整ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.T;
+            this.库存调整ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.T;
             this.库存调整ToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
             this.库存调整ToolStripMenuItem.Text = "库存调整";
             this.库存调整ToolStripMenuItem.Click += new System.EventHandler(this.库存调整ToolStripMenuItem_Click);
@@ -475,7 +475,7 @@ namespace QuateVex
             // 会员管理ToolStripMenuItem
             // 
             this.会员管理ToolStripMenuItem.Name = "会员管理ToolStripMenuItem";
-            this.会员管理ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D3;
+            this.会员管理ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.D3;
             this.会员管理ToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
             this.会员管理ToolStripMenuItem.Text = "会员管理";
             this.会员管理ToolStripMenuItem.Click += new System.EventHandler(this.会员管理ToolStripMenuItem_Click_1);
@@ -483,7 +483,7 @@ namespace QuateVex
             // 会员卡充值ToolStripMenuItem
             // 
             this.会员卡充值ToolStripMenuItem.Name = "会员卡充值ToolStripMenuItem";
-            this.会员卡充值ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D1;
+            this.会员卡充值ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.D1;
             this.会员卡充值ToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
             this.会员卡充值ToolStripMenuItem.Text = "会员卡充值";
             this.会员卡充值ToolStripMenuItem.Click += new System.EventHandler(this.会员卡充值ToolStripMenuItem_Click);
@@ -491,7 +491,7 @@ namespace QuateVex
             // 修改卡密码ToolStripMenuItem
             // 
             this.修改卡密码ToolStripMenuItem.Name = "修改卡密码ToolStripMenuItem";
-            this.修改卡密码ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D2;
+            this.修改卡密码ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.D2;
             this.修改卡密码ToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
             this.修改卡密码ToolStripMenuItem.Text = "修改卡密码";
             this.修改卡密码ToolStripMenuItem.Click += new System.EventHandler(this.修改卡密码ToolStripMenuItem_Click);
@@ -499,7 +499,7 @@ namespace QuateVex
             // 会员卡管理ToolStripMenuItem
             // 
             this.会员卡管理ToolStripMenuItem.Name = "会员卡管理ToolStripMenuItem";
-            this.会员卡管理ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D4;
+            this.会员卡管理ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.D4;
             this.会员卡管理ToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
             this.会员卡管理ToolStripMenuItem.Text = "会员卡管理";
             this.会员卡管理ToolStripMenuItem.Click += new System.EventHandler(this.会员卡管理ToolStripMenuItem_Click_1);
@@ -507,7 +507,7 @@ namespace QuateVex
             // 会员卡类型管理ToolStripMenuItem
             // 
             this.会员卡类型管理ToolStripMenuItem.Name = "会员卡类型管理ToolStripMenuItem";
-            this.会员卡类型管理ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D5;
+            this.会员卡类型管理ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.D5;
             this.会员卡类型管理ToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
             this.会员卡类型管理ToolStripMenuItem.Text = "会员卡类型管理";
             this.会员卡类型管理ToolStripMenuItem.Click += new System.EventHandler(this.会员卡类型管理ToolStripMenuItem_Click);
@@ -515,7 +515,7 @@ namespace QuateVex
             // 会员卡套餐设置ToolStripMenuItem
             // 
             this.会员卡套餐设置ToolStripMenuItem.Name = "会员卡套餐设置ToolStripMenuItem";
-            this.会员卡套餐设置ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D6;
+            this.会员卡套餐设置ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.D6;
             this.会员卡套餐设置ToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
             this.会员卡套餐设置ToolStripMenuItem.Text = "会员卡套餐设置";
             this.会员卡套餐设置ToolStripMenuItem.Click += new System.EventHandler(this.会员卡套餐设置ToolStripMenuItem_Click);
