@@ -258,7 +258,7 @@ namespace QuateVex
             this.采购订货单ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D;
             this.采购订货单ToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
             this.采购订货单ToolStripMenuItem.Text = "采购订货单";
-            this.采购订货单ToolStripMenuItem.Click += new System.EventHandler(this.入库管理ToolStripMenuItem_Click);
+            this.采购订货单ToolStripMenuItem.Click += new System.EventHandler(this.采购订货单ToolStripMenuItem_Click);
             // 
             // 采购单ToolStripMenuItem
             // 
@@ -266,7 +266,7 @@ namespace QuateVex
             this.采购单ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.B;
             this.采购单ToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
             this.采购单ToolStripMenuItem.Text = "采购单";
-            this.采购单ToolStripMenuItem.Click += new System.EventHandler(this.仓库设置ToolStripMenuItem_Click);
+            this.采购单ToolStripMenuItem.Click += new System.EventHandler(this.采购单ToolStripMenuItem_Click);
             // 
             // 采购退货单ToolStripMenuItem
             // 
@@ -292,7 +292,7 @@ namespace QuateVex
             this.销售订货单ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S;
             this.销售订货单ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.销售订货单ToolStripMenuItem.Text = "销售订货单";
-            this.销售订货单ToolStripMenuItem.Click += new System.EventHandler(this.调拨单ToolStripMenuItem_Click);
+            this.销售订货单ToolStripMenuItem.Click += new System.EventHandler(this.销售订货单ToolStripMenuItem_Click);
             // 
             // 销售单ToolStripMenuItem1
             // 
@@ -329,7 +329,7 @@ namespace QuateVex
             this.入库单ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.R;
             this.入库单ToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
             this.入库单ToolStripMenuItem.Text = "入库单";
-            this.入库单ToolStripMenuItem.Click += new System.EventHandler(this.销售单ToolStripMenuItem_Click);
+            this.入库单ToolStripMenuItem.Click += new System.EventHandler(this.入库单ToolStripMenuItem_Click);
             // 
             // 赠送入库单ToolStripMenuItem
             // 
@@ -440,7 +440,7 @@ namespace QuateVex
             this.转账记录ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D6;
             this.转账记录ToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
             this.转账记录ToolStripMenuItem.Text = "转账记录";
-            this.转账记录ToolStripMenuItem.Click += new System.EventHandler(this.现金账户ToolStripMenuItem_Click);
+            this.转账记录ToolStripMenuItem.Click += new System.EventHandler(this.转账记录ToolStripMenuItem_Click);
             // 
             // 其他开支ToolStripMenuItem
             // 
@@ -560,7 +560,7 @@ namespace QuateVex
             this.采购退货查询ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F3;
             this.采购退货查询ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
             this.采购退货查询ToolStripMenuItem.Text = "采购退货";
-            this.采购退货查询ToolStripMenuItem.Click += new System.EventHandler(this.采购退货ToolStripMenuItem_Click);
+            this.采购退货查询ToolStripMenuItem.Click += new System.EventHandler(this.采购退货查询ToolStripMenuItem_Click);
             // 
             // 销售订货查询ToolStripMenuItem
             // 
@@ -568,7 +568,7 @@ namespace QuateVex
             this.销售订货查询ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F4;
             this.销售订货查询ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
             this.销售订货查询ToolStripMenuItem.Text = "销售订货";
-            this.销售订货查询ToolStripMenuItem.Click += new System.EventHandler(this.销售订货ToolStripMenuItem_Click);
+            this.销售订货查询ToolStripMenuItem.Click += new System.EventHandler(this.销售订货查询ToolStripMenuItem_Click);
             // 
             // 销售开单查询ToolStripMenuItem
             // 
@@ -576,7 +576,7 @@ namespace QuateVex
             this.销售开单查询ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F5;
             this.销售开单查询ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
             this.销售开单查询ToolStripMenuItem.Text = "销售开单";
-            this.销售开单查询ToolStripMenuItem.Click += new System.EventHandler(this.销售开单ToolStripMenuItem_Click);
+            this.销售开单查询ToolStripMenuItem.Click += new System.EventHandler(this.销售开单查询ToolStripMenuItem_Click);
             // 
             // 销售退货查询ToolStripMenuItem
             // 
@@ -584,7 +584,7 @@ namespace QuateVex
             this.销售退货查询ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F6;
             this.销售退货查询ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
             this.销售退货查询ToolStripMenuItem.Text = "销售退货";
-            this.销售退货查询ToolStripMenuItem.Click += new System.EventHandler(this.销售退货ToolStripMenuItem_Click);
+            this.销售退货查询ToolStripMenuItem.Click += new System.EventHandler(this.销售退货查询ToolStripMenuItem_Click);
             // 
             // 入库查询ToolStripMenuItem
             // 
@@ -592,7 +592,7 @@ namespace QuateVex
             this.入库查询ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F8;
             this.入库查询ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
             this.入库查询ToolStripMenuItem.Text = "入库";
-            this.入库查询ToolStripMenuItem.Click += new System.EventHandler(this.入库ToolStripMenuItem_Click);
+            this.入库查询ToolStripMenuItem.Click += new System.EventHandler(this.入库查询ToolStripMenuItem_Click);
             // 
             // 赠送入库查询ToolStripMenuItem
             // 
@@ -600,7 +600,7 @@ namespace QuateVex
             this.赠送入库查询ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F9;
             this.赠送入库查询ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
             this.赠送入库查询ToolStripMenuItem.Text = "赠送入库";
-            this.赠送入库查询ToolStripMenuItem.Click += new System.EventHandler(this.赠送入库ToolStripMenuItem_Click);
+            this.赠送入库查询ToolStripMenuItem.Click += new System.EventHandler(this.赠送入库查询ToolStripMenuItem_Click);
             // 
             // 出库查询ToolStripMenuItem
             // 
@@ -608,7 +608,7 @@ namespace QuateVex
             this.出库查询ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F10;
             this.出库查询ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
             this.出库查询ToolStripMenuItem.Text = "出库";
-            this.出库查询ToolStripMenuItem.Click += new System.EventHandler(this.出库ToolStripMenuItem_Click);
+            this.出库查询ToolStripMenuItem.Click += new System.EventHandler(this.出库查询ToolStripMenuItem_Click);
             // 
             // 调拨查询ToolStripMenuItem
             // 
@@ -616,14 +616,14 @@ namespace QuateVex
             this.调拨查询ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F11;
             this.调拨查询ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
             this.调拨查询ToolStripMenuItem.Text = "调拨";
-            this.调拨查询ToolStripMenuItem.Click += new System.EventHandler(this.调拨ToolStripMenuItem_Click);
+            this.调拨查询ToolStripMenuItem.Click += new System.EventHandler(this.调拨查询ToolStripMenuItem_Click);
             // 
             // 库存调整查询ToolStripMenuItem1
             // 
             this.库存调整查询ToolStripMenuItem1.Name = "库存调整查询ToolStripMenuItem1";
             this.库存调整查询ToolStripMenuItem1.Size = new System.Drawing.Size(179, 22);
             this.库存调整查询ToolStripMenuItem1.Text = "库存调整";
-            this.库存调整查询ToolStripMenuItem1.Click += new System.EventHandler(this.库存调整ToolStripMenuItem1_Click);
+            this.库存调整查询ToolStripMenuItem1.Click += new System.EventHandler(this.库存调整查询ToolStripMenuItem1_Click);
             // 
             // 单据审核ToolStripMenuItem
             // 
@@ -648,7 +648,7 @@ namespace QuateVex
             this.采购订货单审核ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F1;
             this.采购订货单审核ToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
             this.采购订货单审核ToolStripMenuItem.Text = "采购订货单";
-            this.采购订货单审核ToolStripMenuItem.Click += new System.EventHandler(this.采购订货单ToolStripMenuItem_Click);
+            this.采购订货单审核ToolStripMenuItem.Click += new System.EventHandler(this.采购订货单审核ToolStripMenuItem_Click);
             // 
             // 采购单审核ToolStripMenuItem
             // 
@@ -656,7 +656,7 @@ namespace QuateVex
             this.采购单审核ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F2;
             this.采购单审核ToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
             this.采购单审核ToolStripMenuItem.Text = "采购单";
-            this.采购单审核ToolStripMenuItem.Click += new System.EventHandler(this.采购单ToolStripMenuItem_Click);
+            this.采购单审核ToolStripMenuItem.Click += new System.EventHandler(this.采购单审核ToolStripMenuItem_Click);
             // 
             // 采购退货单审核ToolStripMenuItem1
             // 
@@ -664,7 +664,7 @@ namespace QuateVex
             this.采购退货单审核ToolStripMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F3;
             this.采购退货单审核ToolStripMenuItem1.Size = new System.Drawing.Size(193, 22);
             this.采购退货单审核ToolStripMenuItem1.Text = "采购退货单";
-            this.采购退货单审核ToolStripMenuItem1.Click += new System.EventHandler(this.采购退货单ToolStripMenuItem1_Click);
+            this.采购退货单审核ToolStripMenuItem1.Click += new System.EventHandler(this.采购退货单审核ToolStripMenuItem1_Click);
             // 
             // 出库单审核ToolStripMenuItem1
             // 
@@ -672,7 +672,7 @@ namespace QuateVex
             this.出库单审核ToolStripMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F4;
             this.出库单审核ToolStripMenuItem1.Size = new System.Drawing.Size(193, 22);
             this.出库单审核ToolStripMenuItem1.Text = "出库单";
-            this.出库单审核ToolStripMenuItem1.Click += new System.EventHandler(this.出库单ToolStripMenuItem1_Click);
+            this.出库单审核ToolStripMenuItem1.Click += new System.EventHandler(this.出库单审核ToolStripMenuItem1_Click);
             // 
             // 调拨单审核ToolStripMenuItem2
             // 
@@ -680,7 +680,7 @@ namespace QuateVex
             this.调拨单审核ToolStripMenuItem2.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F5;
             this.调拨单审核ToolStripMenuItem2.Size = new System.Drawing.Size(193, 22);
             this.调拨单审核ToolStripMenuItem2.Text = "调拨单";
-            this.调拨单审核ToolStripMenuItem2.Click += new System.EventHandler(this.调拨单ToolStripMenuItem2_Click);
+            this.调拨单审核ToolStripMenuItem2.Click += new System.EventHandler(this.调拨单审核ToolStripMenuItem2_Click);
             // 
             // 入库单审核ToolStripMenuItem
             // 
@@ -688,7 +688,7 @@ namespace QuateVex
             this.入库单审核ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F6;
             this.入库单审核ToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
             this.入库单审核ToolStripMenuItem.Text = "入库单";
-            this.入库单审核ToolStripMenuItem.Click += new System.EventHandler(this.入库单ToolStripMenuItem_Click);
+            this.入库单审核ToolStripMenuItem.Click += new System.EventHandler(this.入库单审核ToolStripMenuItem_Click);
             // 
             // 销售订货单审核ToolStripMenuItem
             // 
@@ -696,7 +696,7 @@ namespace QuateVex
             this.销售订货单审核ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F7;
             this.销售订货单审核ToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
             this.销售订货单审核ToolStripMenuItem.Text = "销售订货单";
-            this.销售订货单审核ToolStripMenuItem.Click += new System.EventHandler(this.销售订货单ToolStripMenuItem_Click);
+            this.销售订货单审核ToolStripMenuItem.Click += new System.EventHandler(this.销售订货单审核ToolStripMenuItem_Click);
             // 
             // 销售单审核ToolStripMenuItem2
             // 
@@ -704,7 +704,7 @@ namespace QuateVex
             this.销售单审核ToolStripMenuItem2.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F8;
             this.销售单审核ToolStripMenuItem2.Size = new System.Drawing.Size(193, 22);
             this.销售单审核ToolStripMenuItem2.Text = "销售单";
-            this.销售单审核ToolStripMenuItem2.Click += new System.EventHandler(this.销售单ToolStripMenuItem2_Click);
+            this.销售单审核ToolStripMenuItem2.Click += new System.EventHandler(this.销售单审核ToolStripMenuItem2_Click);
             // 
             // 销售退货单审核ToolStripMenuItem1
             // 
@@ -712,7 +712,7 @@ namespace QuateVex
             this.销售退货单审核ToolStripMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F9;
             this.销售退货单审核ToolStripMenuItem1.Size = new System.Drawing.Size(193, 22);
             this.销售退货单审核ToolStripMenuItem1.Text = "销售退货单";
-            this.销售退货单审核ToolStripMenuItem1.Click += new System.EventHandler(this.销售退货单ToolStripMenuItem1_Click);
+            this.销售退货单审核ToolStripMenuItem1.Click += new System.EventHandler(this.销售退货单审核ToolStripMenuItem1_Click);
             // 
             // 赠送入库单审核ToolStripMenuItem1
             // 
@@ -720,7 +720,7 @@ namespace QuateVex
             this.赠送入库单审核ToolStripMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F10;
             this.赠送入库单审核ToolStripMenuItem1.Size = new System.Drawing.Size(193, 22);
             this.赠送入库单审核ToolStripMenuItem1.Text = "赠送入库单";
-            this.赠送入库单审核ToolStripMenuItem1.Click += new System.EventHandler(this.赠送入库单ToolStripMenuItem1_Click);
+            this.赠送入库单审核ToolStripMenuItem1.Click += new System.EventHandler(this.赠送入库单审核ToolStripMenuItem1_Click);
             // 
             // 报表中心ToolStripMenuItem
             // 
@@ -742,7 +742,7 @@ namespace QuateVex
             this.库存积压报表ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.D1;
             this.库存积压报表ToolStripMenuItem.Size = new System.Drawing.Size(211, 22);
             this.库存积压报表ToolStripMenuItem.Text = "库存积压报表";
-            this.库存积压报表ToolStripMenuItem.Click += new System.EventHandler(this.销售周报ToolStripMenuItem_Click);
+            this.库存积压报表ToolStripMenuItem.Click += new System.EventHandler(this.库存积压报表ToolStripMenuItem_Click);
             // 
             // 每单销售利润报表ToolStripMenuItem
             // 
@@ -750,7 +750,7 @@ namespace QuateVex
             this.每单销售利润报表ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.D0;
             this.每单销售利润报表ToolStripMenuItem.Size = new System.Drawing.Size(211, 22);
             this.每单销售利润报表ToolStripMenuItem.Text = "每单销售利润报表";
-            this.每单销售利润报表ToolStripMenuItem.Click += new System.EventHandler(this.单据查询ToolStripMenuItem_Click);
+            this.每单销售利润报表ToolStripMenuItem.Click += new System.EventHandler(this.每单销售利润报表ToolStripMenuItem_Click);
             // 
             // 库存不足报表ToolStripMenuItem
             // 
@@ -758,7 +758,7 @@ namespace QuateVex
             this.库存不足报表ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.D2;
             this.库存不足报表ToolStripMenuItem.Size = new System.Drawing.Size(211, 22);
             this.库存不足报表ToolStripMenuItem.Text = "库存不足报表";
-            this.库存不足报表ToolStripMenuItem.Click += new System.EventHandler(this.销售月报ToolStripMenuItem_Click);
+            this.库存不足报表ToolStripMenuItem.Click += new System.EventHandler(this.库存不足报表ToolStripMenuItem_Click);
             // 
             // 销售排行报表ToolStripMenuItem
             // 
@@ -774,7 +774,7 @@ namespace QuateVex
             this.库存查询报表ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.D6;
             this.库存查询报表ToolStripMenuItem.Size = new System.Drawing.Size(211, 22);
             this.库存查询报表ToolStripMenuItem.Text = "库存查询";
-            this.库存查询报表ToolStripMenuItem.Click += new System.EventHandler(this.库存积压报表ToolStripMenuItem_Click);
+            this.库存查询报表ToolStripMenuItem.Click += new System.EventHandler(this.库存查询报表ToolStripMenuItem_Click);
             // 
             // 付款单ToolStripMenuItem1
             // 

@@ -108,10 +108,9 @@ namespace QuateVex
         #endregion
         #region 采购订货单
         /// <summary>
-        /// The designer wires this handler to the 采购订货单 menu item, despite the handler's name.
         /// toolStripButton5 opens the same form.
         /// </summary>
-        private void 入库管理ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 采购订货单ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.jin.FormCaiGouDingHuo frm = new QuateVex.jin.FormCaiGouDingHuo();
             frm.ShowDialog();
@@ -119,10 +118,7 @@ namespace QuateVex
         #endregion
 
         #region 采购单
-        /// <summary>
-        /// The designer wires this handler to the 采购单 menu item, not to a warehouse item.
-        /// </summary>
-        private void 仓库设置ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 采购单ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.jin.FormCaiGou frm = new QuateVex.jin.FormCaiGou();
             frm.ShowDialog();
@@ -138,11 +134,7 @@ namespace QuateVex
         #endregion
 
         #region 销售订货单
-        /// <summary>
-        /// The designer wires this handler to the 销售订货单 menu item. 调拨单 has its own handler further
-        /// down.
-        /// </summary>
-        private void 调拨单ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 销售订货单ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.Sale.FormXiaoShouDingHuo frm = new QuateVex.Sale.FormXiaoShouDingHuo();
             frm.ShowDialog();
@@ -166,11 +158,7 @@ namespace QuateVex
         #endregion
 
         #region 入库单
-        /// <summary>
-        /// The designer wires this handler to the 入库单 menu item, and it opens the stock-in form,
-        /// not a sales form.
-        /// </summary>
-        private void 销售单ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 入库单ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FRuKu frm = new FRuKu();
             frm.ShowDialog();
@@ -251,10 +239,7 @@ namespace QuateVex
         #endregion
 
         #region 转账记录
-        /// <summary>
-        /// The designer wires this handler to the 转账记录 menu item.
-        /// </summary>
-        private void 现金账户ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 转账记录ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FZhuanZhang frm = new FZhuanZhang();
             frm.ShowDialog();
@@ -352,49 +337,49 @@ namespace QuateVex
             frm.ShowDialog();
         }
 
-        private void 采购退货ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 采购退货查询ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.q.FormCaiGouTuiHuoQuery frm = new QuateVex.q.FormCaiGouTuiHuoQuery();
             frm.ShowDialog();
         }
 
-        private void 销售订货ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 销售订货查询ToolStripMenuItem_Click(object sender, EventArgs e)
         {
              QuateVex.q.FormSaleDingHuoQuery frm = new QuateVex.q.FormSaleDingHuoQuery();
              frm.ShowDialog();
         }
 
-        private void 销售开单ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 销售开单查询ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.q.FormSaleQuery frm = new QuateVex.q.FormSaleQuery();
             frm.ShowDialog();
         }
 
-        private void 销售退货ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 销售退货查询ToolStripMenuItem_Click(object sender, EventArgs e)
         {
              QuateVex.q.FormSaleTuiHuoQuery frm = new QuateVex.q.FormSaleTuiHuoQuery();
              frm.ShowDialog();
         }
 
-        private void 入库ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 入库查询ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.q.FormRuKuQuery frm = new QuateVex.q.FormRuKuQuery();
             frm.ShowDialog();
         }
 
-        private void 赠送入库ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 赠送入库查询ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.q.FormZengSongRuKuQuery frm = new QuateVex.q.FormZengSongRuKuQuery();
             frm.ShowDialog();
         }
 
-        private void 出库ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 出库查询ToolStripMenuItem_Click(object sender, EventArgs e)
         {
              QuateVex.q.FormChuKuQuery frm = new QuateVex.q.FormChuKuQuery();
              frm.ShowDialog();
         }
 
-        private void 调拨ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 调拨查询ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.q.FormDiaoBoQuery frm = new QuateVex.q.FormDiaoBoQuery();
             frm.ShowDialog();
@@ -419,85 +404,70 @@ namespace QuateVex
         }
         #endregion 
         #region 采购订货单
-        /// <summary>
-        /// The designer wires this handler to the 采购订货单审核 item under 单据审核. It opens the approval
-        /// form, not the order entry form.
-        /// </summary>
-        private void 采购订货单ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 采购订货单审核ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.ShenHe.FormCaiGouDingHuoShenHe frm = new QuateVex.ShenHe.FormCaiGouDingHuoShenHe();
             frm.ShowDialog();
         }
         #endregion
         #region 采购单
-        /// <summary>
-        /// The designer wires this handler to the 采购单审核 item, and it opens the approval form.
-        /// </summary>
-        private void 采购单ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 采购单审核ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.ShenHe.FormCaiGouShenHe frm = new QuateVex.ShenHe.FormCaiGouShenHe();
             frm.ShowDialog();
         }
         #endregion
         #region 采购退货单
-        private void 采购退货单ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 采购退货单审核ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             QuateVex.ShenHe.FormCaiGouTuiHuoShenHe frm = new QuateVex.ShenHe.FormCaiGouTuiHuoShenHe();
             frm.ShowDialog();
         }
         #endregion
         #region 出库单
-        private void 出库单ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 出库单审核ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             QuateVex.ShenHe.FormChuKuShenHe frm = new ShenHe.FormChuKuShenHe();
             frm.ShowDialog();
         }
         #endregion
         #region 调拨单
-        private void 调拨单ToolStripMenuItem2_Click(object sender, EventArgs e)
+        private void 调拨单审核ToolStripMenuItem2_Click(object sender, EventArgs e)
         {
             QuateVex.ShenHe.FormDiaoBoShenHe frm = new ShenHe.FormDiaoBoShenHe();
             frm.ShowDialog();
         }
         #endregion
         #region 入库单
-        /// <summary>
-        /// The designer wires this handler to the 入库单审核 approval item. The 入库单 entry item uses
-        /// 销售单ToolStripMenuItem_Click instead.
-        /// </summary>
-        private void 入库单ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 入库单审核ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.ShenHe.FormRuKuShenHe frm = new ShenHe.FormRuKuShenHe();
             frm.ShowDialog();
         }
         #endregion
         #region 销售订货单
-        /// <summary>
-        /// The designer wires this handler to the 销售订货单审核 approval item. The entry item of the same
-        /// name uses 调拨单ToolStripMenuItem_Click.
-        /// </summary>
-        private void 销售订货单ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 销售订货单审核ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.ShenHe.FormSaleDingHuoShenHe frm = new ShenHe.FormSaleDingHuoShenHe();
             frm.ShowDialog();
         }
         #endregion
         #region 销售单
-        private void 销售单ToolStripMenuItem2_Click(object sender, EventArgs e)
+        private void 销售单审核ToolStripMenuItem2_Click(object sender, EventArgs e)
         {
             QuateVex.ShenHe.FormSaleShenHe frm = new ShenHe.FormSaleShenHe();
             frm.ShowDialog();
         }
         #endregion
         #region 销售退货单
-        private void 销售退货单ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 销售退货单审核ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             QuateVex.ShenHe.FormSaleTuiHuoShenHe frm = new ShenHe.FormSaleTuiHuoShenHe();
             frm.ShowDialog();
         }
         #endregion
         #region 赠送入库单
-        private void 赠送入库单ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 赠送入库单审核ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             QuateVex.ShenHe.FormZengSongRuKuShenHe frm = new ShenHe.FormZengSongRuKuShenHe();
             frm.ShowDialog();
@@ -519,11 +489,7 @@ namespace QuateVex
             frm.ShowDialog();
         }
 
-        /// <summary>
-        /// The designer wires this handler to the 库存调整 item under the 查询 menu, so it opens the
-        /// query form, not the adjustment form.
-        /// </summary>
-        private void 库存调整ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 库存调整查询ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             QuateVex.q.FormKuCunChangeQuery frm = new q.FormKuCunChangeQuery();
             frm.ShowDialog();
@@ -531,15 +497,7 @@ namespace QuateVex
         #endregion
 
 
-        private void 销售订货单审核ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-
-        }
-
-        /// <summary>
-        /// The designer wires this handler to the 库存积压报表 item, despite its weekly-sales name.
-        /// </summary>
-        private void 销售周报ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 库存积压报表ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.report.FormKuCunJiYa frm = new QuateVex.report.FormKuCunJiYa();
             frm.ShowDialog();
@@ -551,19 +509,13 @@ namespace QuateVex
             frm.ShowDialog();
         }
 
-        /// <summary>
-        /// The designer wires this handler to the 库存不足报表 item.
-        /// </summary>
-        private void 销售月报ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 库存不足报表ToolStripMenuItem_Click(object sender, EventArgs e)
         {
              QuateVex.report.FormKuCunBuZu frm = new QuateVex.report.FormKuCunBuZu();
              frm.ShowDialog();
         }
 
-        /// <summary>
-        /// The designer wires this handler to the 每单销售利润报表 item under 报表.
-        /// </summary>
-        private void 单据查询ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 每单销售利润报表ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.report.FormMeiDanLiRun frm = new QuateVex.report.FormMeiDanLiRun();
             frm.ShowDialog();
@@ -683,11 +635,7 @@ namespace QuateVex
         #endregion
 
         #region 库存查询
-        /// <summary>
-        /// The designer wires this handler to the 库存查询 report item. The 库存积压报表 item uses
-        /// 销售周报ToolStripMenuItem_Click.
-        /// </summary>
-        private void 库存积压报表ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 库存查询报表ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             QuateVex.report.FormKuCun frm = new report.FormKuCun();
             frm.ShowDialog();
