@@ -82,7 +82,7 @@ namespace QuateVex.AccessDal
             {
                 cn.Close();
                 // Any failure, including a failed Open, is reported only as false.
-                return false; ;
+                return false;
             }
         }
         public bool addChuKuDetail(string bh, string ChuKuRecBh, string ItemBh, string ItemName, 
@@ -108,7 +108,7 @@ namespace QuateVex.AccessDal
             catch (Exception ex)
             {
                 cn.Close();
-                return false; ;
+                return false;
             }
         }
         public bool updateChuKuState(string bh, string state, string shr)//修改出库表状态

@@ -274,7 +274,7 @@ namespace QuateVex.AccessDal
                 DataSet ds = dal.getDataSetBySql("select top 1 bh from Customer order by id desc");
                 if (ds == null)
                 {
-                    return "Customer-" + Convert.ToString(1);
+                    return "Customer-1";
                 }
                 else
                 {
@@ -286,7 +286,7 @@ namespace QuateVex.AccessDal
                     }
                     else
                     {
-                        return "Customer-" + Convert.ToString(1);
+                        return "Customer-1";
                     }
                 }
 

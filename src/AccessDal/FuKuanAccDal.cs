@@ -205,7 +205,7 @@ namespace QuateVex.AccessDal
                 // "FuKuanRec-1".
                 if (ds == null)
                 {
-                    return "FuKuanRec-" + Convert.ToString(1);
+                    return "FuKuanRec-1";
                 }
                 else
                 {
@@ -217,7 +217,7 @@ namespace QuateVex.AccessDal
                     }
                     else
                     {
-                        return "FuKuanRec-" + Convert.ToString(1);
+                        return "FuKuanRec-1";
                     }
                 }
 
@@ -242,7 +242,7 @@ namespace QuateVex.AccessDal
                 DataSet ds = dal.getDataSetBySql("select top 1 bh from FuKuanDetail order by id desc");
                 if (ds == null)
                 {
-                    return "FuKuanDetail-" + Convert.ToString(1);
+                    return "FuKuanDetail-1";
                 }
                 else
                 {
@@ -254,7 +254,7 @@ namespace QuateVex.AccessDal
                     }
                     else
                     {
-                        return "FuKuanDetail-" + Convert.ToString(1);
+                        return "FuKuanDetail-1";
                     }
                 }
 

@@ -80,9 +80,9 @@ namespace QuateVex.AccessDal
             // Sorting as text would put "Ka-9" after "Ka-10".
             try
             {
-                BaseDal bd = new BaseDal();
+                BaseDal dal = new BaseDal();
                 DataSet ds;
-                ds = bd.getDataSetBySql("select top 1 bh from Ka order by id desc");
+                ds = dal.getDataSetBySql("select top 1 bh from Ka order by id desc");
                 // A null DataSet from BaseDal is treated the same as an empty table, and numbering
                 // starts again at 1.
                 if (ds == null)
@@ -173,9 +173,9 @@ namespace QuateVex.AccessDal
             // becomes "KaType-8". An empty table gives "KaType-1".
             try
             {
-                BaseDal bd = new BaseDal();
+                BaseDal dal = new BaseDal();
                 DataSet ds;
-                ds = bd.getDataSetBySql("select top 1 bh from KaType order by id desc");
+                ds = dal.getDataSetBySql("select top 1 bh from KaType order by id desc");
                 if (ds == null)
                 {
                     return "KaType-1";
@@ -296,9 +296,9 @@ namespace QuateVex.AccessDal
             // table gives "KaRec-1".
             try
             {
-                BaseDal bd = new BaseDal();
+                BaseDal dal = new BaseDal();
                 DataSet ds;
-                ds = bd.getDataSetBySql("select top 1 bh from KaRec order by id desc");
+                ds = dal.getDataSetBySql("select top 1 bh from KaRec order by id desc");
                 if (ds == null)
                 {
                     return "KaRec-1";
@@ -731,9 +731,9 @@ namespace QuateVex.AccessDal
             // "KaTypeSetup-4". The prefix itself contains no '-', so strs[1] is the number.
             try
             {
-                BaseDal bd = new BaseDal();
+                BaseDal dal = new BaseDal();
                 DataSet ds;
-                ds = bd.getDataSetBySql("select top 1 bh from KaTypeSetup order by id desc");
+                ds = dal.getDataSetBySql("select top 1 bh from KaTypeSetup order by id desc");
                 if (ds == null)
                 {
                     return "KaTypeSetup-1";
@@ -840,9 +840,9 @@ namespace QuateVex.AccessDal
             // Numbering for KaTaoCanYe rows. For example, "KaTaoCanYe-15" becomes "KaTaoCanYe-16".
             try
             {
-                BaseDal bd = new BaseDal();
+                BaseDal dal = new BaseDal();
                 DataSet ds;
-                ds = bd.getDataSetBySql("select top 1 bh from KaTaoCanYe order by id desc");
+                ds = dal.getDataSetBySql("select top 1 bh from KaTaoCanYe order by id desc");
                 if (ds == null)
                 {
                     return "KaTaoCanYe-1";

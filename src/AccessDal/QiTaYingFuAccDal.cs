@@ -215,17 +215,17 @@ namespace QuateVex.AccessDal
                 {
                     // The newest record by id supplies the current number. Concurrent callers can
                     // receive the same next number.
-                    DataSet _ds = new BaseDal().getDataSetBySql("select top 1 bh from QiTaYingFu order by id desc");
-                    if (_ds == null) return "QiTaYingFu-1";
+                    DataSet ds = new BaseDal().getDataSetBySql("select top 1 bh from QiTaYingFu order by id desc");
+                    if (ds == null) return "QiTaYingFu-1";
 
                     // An empty table starts the sequence at QiTaYingFu-1.
-                    if (_ds.Tables[0].Rows.Count == 0) return "QiTaYingFu-1";
-                    string _str = _ds.Tables[0].Rows[0][0].ToString();
-                    string[] _parts = _str.Split(new char[] { '-' });
+                    if (ds.Tables[0].Rows.Count == 0) return "QiTaYingFu-1";
+                    string oldBh = ds.Tables[0].Rows[0][0].ToString();
+                    string[] parts = oldBh.Split(new char[] { '-' });
                     // Takes the text after the first '-' as a number. For example, QiTaYingFu-41
                     // gives QiTaYingFu-42. A bh without a '-' or with a non-numeric tail ends in
                     // the catch.
-                    return "QiTaYingFu-" + System.Convert.ToString(System.Convert.ToInt64(_parts[1]) + 1);
+                    return "QiTaYingFu-" + System.Convert.ToString(System.Convert.ToInt64(parts[1]) + 1);
                 }
                 catch (Exception ex)
                 {

@@ -209,11 +209,11 @@ namespace QuateVex.AccessDal
                 if (ds.Tables[0].Rows.Count == 0)
                     return "QiTaYingShou-1";
                 string bh = ds.Tables[0].Rows[0][0].ToString();
-                string[] temp = bh.Split('-');
+                string[] parts = bh.Split('-');
                 // Example: "QiTaYingShou-7" gives 7 + 1 = 8, so the result is "QiTaYingShou-8". A
                 // code without a dash, or with a non-numeric suffix, yields "return_error".
-                long Temp = Convert.ToInt64(temp[1]) + 1;
-                return "QiTaYingShou-" + Convert.ToString(Temp);
+                long next = Convert.ToInt64(parts[1]) + 1;
+                return "QiTaYingShou-" + Convert.ToString(next);
             }
             catch (Exception ex)
             {

@@ -22,8 +22,8 @@ namespace QuateVex.AccessDal
         {
             try
             {
-                BaseDal bd = new BaseDal();
-                DataSet ds = bd.getDataSetBySql("select top 1 bh from SaleDingHuo order by id desc");
+                BaseDal dal = new BaseDal();
+                DataSet ds = dal.getDataSetBySql("select top 1 bh from SaleDingHuo order by id desc");
                 if (ds == null)
                 {
                     return "SaleDingHuo-1";
@@ -57,8 +57,8 @@ namespace QuateVex.AccessDal
         {
             try
             {
-                BaseDal bd = new BaseDal();
-                DataSet ds = bd.getDataSetBySql("select top 1 bh from SaleDingHuoDetail order by id desc");
+                BaseDal dal = new BaseDal();
+                DataSet ds = dal.getDataSetBySql("select top 1 bh from SaleDingHuoDetail order by id desc");
                 if (ds == null)
                 {
                     return "SaleDingHuoDetail-1";

@@ -23,10 +23,10 @@ namespace QuateVex.AccessDal
         {
             try
             {
-                BaseDal bd = new BaseDal();
+                BaseDal dal = new BaseDal();
                 // Sorted by id rather than bh. As text, bh would sort "SaleRec-9" above
                 // "SaleRec-10" and repeat numbers.
-                DataSet ds = bd.getDataSetBySql("select top 1 bh from SaleRec order by id desc");
+                DataSet ds = dal.getDataSetBySql("select top 1 bh from SaleRec order by id desc");
                 if (ds == null)
                 {
                     return "SaleRec-1";
@@ -37,11 +37,11 @@ namespace QuateVex.AccessDal
                     {
                         return "SaleRec-1";
                     }
-                    string sm = ds.Tables[0].Rows[0][0].ToString();
-                    string[] f = sm.Split('-');
+                    string oldBh = ds.Tables[0].Rows[0][0].ToString();
+                    string[] parts = oldBh.Split('-');
                     // The part after the first '-' must parse as Int64. A bh with no '-', or with
                     // a non-numeric suffix, throws and ends in "return_error".
-                    return "SaleRec-" + Convert.ToString(Convert.ToInt64(f[1]) + 1);
+                    return "SaleRec-" + Convert.ToString(Convert.ToInt64(parts[1]) + 1);
                 }
                
             }
@@ -60,8 +60,8 @@ namespace QuateVex.AccessDal
         {
             try
             {
-                BaseDal bd = new BaseDal();
-                DataSet ds = bd.getDataSetBySql("select top 1 bh from SaleRecDetail order by id desc");
+                BaseDal dal = new BaseDal();
+                DataSet ds = dal.getDataSetBySql("select top 1 bh from SaleRecDetail order by id desc");
                 if (ds == null)
                 {
                     return "SaleRecDetail-1";
@@ -72,11 +72,11 @@ namespace QuateVex.AccessDal
                     {
                         return "SaleRecDetail-1";
                     }
-                    string sm = ds.Tables[0].Rows[0][0].ToString();
-                    string[] f = sm.Split('-');
-                    // Only f[1] is read, so a prefix that contained '-' itself would break the
+                    string oldBh = ds.Tables[0].Rows[0][0].ToString();
+                    string[] parts = oldBh.Split('-');
+                    // Only parts[1] is read, so a prefix that contained '-' itself would break the
                     // parse.
-                    return "SaleRecDetail-" + Convert.ToString(Convert.ToInt64(f[1]) + 1);
+                    return "SaleRecDetail-" + Convert.ToString(Convert.ToInt64(parts[1]) + 1);
                 }
                 
             }
@@ -233,7 +233,7 @@ namespace QuateVex.AccessDal
             }
         }
         /// <summary>
-        /// Both ends of the range are inclusive. If ed is a bare date such as 2.0 days at midnight,
+        /// Both ends of the range are inclusive. If ed is a bare date (midnight),
         /// sales later that same day are left out, so pass the end of the day to include it.
         /// </summary>
         public DataTable getSaleRecByDate(DateTime bd,DateTime ed)

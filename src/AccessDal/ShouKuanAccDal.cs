@@ -174,10 +174,10 @@ namespace QuateVex.AccessDal
         {
             try
             {
-                BaseDal bd = new BaseDal();
+                BaseDal dal = new BaseDal();
                 // Ordering is by the id column, not by bh, so the newest inserted row decides the
                 // next number even if bh values were entered out of order.
-                DataSet ds = bd.getDataSetBySql("select top 1 bh from ShouKuanRec order by id desc");
+                DataSet ds = dal.getDataSetBySql("select top 1 bh from ShouKuanRec order by id desc");
                 if (ds == null)
                 {
                     return "ShouKuanRec-1";
@@ -210,8 +210,8 @@ namespace QuateVex.AccessDal
         {
             try
             {
-                BaseDal bd = new BaseDal();
-                DataSet ds = bd.getDataSetBySql("select top 1 bh from ShouKuanDetail order by id desc");
+                BaseDal dal = new BaseDal();
+                DataSet ds = dal.getDataSetBySql("select top 1 bh from ShouKuanDetail order by id desc");
                 if (ds == null)
                 {
                     return "ShouKuanDetail-1";

@@ -216,12 +216,11 @@ namespace QuateVex.AccessDal
                     return "YuShouKuan-1";
                 // Takes the latest bh and increments its number. For example, YuShouKuan-41
                 // becomes YuShouKuan-42.
-                var newbh_old = ds.Tables[0].Rows[0][0].ToString();
-                var stringBeSplited = newbh_old.Split('-');
+                var oldBh = ds.Tables[0].Rows[0][0].ToString();
+                var parts = oldBh.Split('-');
                 // A bh with no '-' or a non-numeric suffix throws here and ends up in the catch
                 // below.
-                var newBh = "YuShouKuan-" + Convert.ToString(Convert.ToInt64(stringBeSplited[1]) + 1);
-                return newBh;
+                return "YuShouKuan-" + Convert.ToString(Convert.ToInt64(parts[1]) + 1);
             }
             catch (Exception)
             {

@@ -32,12 +32,12 @@ namespace QuateVex.AccessDal
                     return "ZhuanZhang-1";
                 string bh = ds.Tables[0].Rows[0][0].ToString();
                 // The code is expected to look like "ZhuanZhang-41"; a value without a dash makes
-                // temp[1] throw and the method returns "return_error".
-                string[] temp = bh.Split('-');
+                // parts[1] throw and the method returns "return_error".
+                string[] parts = bh.Split('-');
                 // Example: "ZhuanZhang-41" gives 41 + 1 = 42, so the result is "ZhuanZhang-42".
                 // Two callers reading before either inserts receive the same code.
-                long Temp = Convert.ToInt64(temp[1]) + 1;
-                return "ZhuanZhang-" + Convert.ToString(Temp);
+                long next = Convert.ToInt64(parts[1]) + 1;
+                return "ZhuanZhang-" + Convert.ToString(next);
             }
             catch (Exception ex)
             {
