@@ -7,7 +7,7 @@ using Xunit;
 
 namespace QuateVex.Tests
 {
-    public abstract class BasicTwoTest : DbTest
+    public abstract class ArchiveTest : DbTest
     {
         protected static void Set(Form f, string field, string text)
         {
@@ -28,7 +28,7 @@ namespace QuateVex.Tests
         }
     }
 
-    public class BasicTwoItemTests : BasicTwoTest
+    public class ItemTests : ArchiveTest
     {
         [Fact]
         public void AnAddedItemHasOneStockRow()
@@ -80,7 +80,7 @@ namespace QuateVex.Tests
         }
     }
 
-    public class BasicTwoArchiveTests : BasicTwoTest
+    public class SimpleArchiveTests : ArchiveTest
     {
         [Fact]
         public void AccountScreenAdds()
@@ -116,7 +116,7 @@ namespace QuateVex.Tests
         }
     }
 
-    public class BasicTwoCarTests : BasicTwoTest
+    public class CarTests : ArchiveTest
     {
         [Fact]
         public void CarScreenAddsForACustomerAndRefusesAnEmptyPlate()

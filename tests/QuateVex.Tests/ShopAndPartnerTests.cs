@@ -8,7 +8,7 @@ using Xunit;
 
 namespace QuateVex.Tests
 {
-    public class BasicOneTests : DbTest
+    public class ShopAndPartnerTests : DbTest
     {
         private static void Set(Form f, string name, string text)
         {
